@@ -281,7 +281,7 @@ public class PlayerCar_Script : MonoBehaviour
 		// Shifting sees the unclamped value. The 2100 cap below applies only afterwards.
 		ShiftGears();
 		if(EngineRPM >= 2200) EngineRPM = 2100;
-		rotacion = WheelAlignment_Script.girototal / 2 * GearRatio[CurrentGear];
+		rotacion = controlRuedas.rotacionTotal / 2 * GearRatio[CurrentGear];
 		// 2000 RPM gives pitch 1.2.
 		audio.pitch = Mathf.Abs(EngineRPM / 2000) + 0.2f;
 	    // Torque per wheel falls as the ratio rises: 450 over ratio 2 gives 225, times input -1, 0
