@@ -8,6 +8,13 @@ public static partial class Scenes
 	{
 	}
 
+	/// The finish object of a stage, with its scripts in the order they run.
+	static void Finish(string stage)
+	{
+		GameObject meta = Obj("meta", typeof(Finaltramo), typeof(ordenarposicionesfinal), typeof(recordstramos), typeof(tiempototatrally), typeof(ordenarcampeonato));
+		meta.AddComponent<BoxCollider>().isTrigger = true;
+	}
+
 	/// "Monedolas" and the other prefabs that the finish loads.
 	static void RegisterResultPrefabs()
 	{
