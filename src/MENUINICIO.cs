@@ -142,9 +142,9 @@ public class MENUINICIO : MonoBehaviour
 				
 	virtual public void AyudaSi ()
 				{
-				// Only writes when the value actually changes: 1 becomes 2, which wraps to 0.
-				// Choosing the current setting again saves nothing.
-				if (axudasmais == 1)
+				// Only writes when the value actually changes: 0 becomes 1, autobrake on as PausaX
+				// reads it. Choosing the current setting again saves nothing.
+				if (axudasmais == 0)
 				{
 				axudasmais ++;
 				if ( axudasmais >= 2)axudasmais =0;
@@ -156,9 +156,9 @@ public class MENUINICIO : MonoBehaviour
 				
 	virtual public void AyudaNo ()
 				{
-				// Counterpart of AyudaSi: 0 becomes 1, so the saved "Axuda" value is 1 after this
-				// button.
-				if (axudasmais == 0)
+				// Counterpart of AyudaSi: 1 becomes 2, which wraps to 0, so the saved "Axuda" value
+				// is 0 (off) after this button.
+				if (axudasmais == 1)
 				{
 				axudasmais ++;
 				if ( axudasmais >= 2)axudasmais =0;
@@ -176,9 +176,9 @@ public class MENUINICIO : MonoBehaviour
 				
 	virtual public void IdiomaEsp ()
 				{
-				// Stores 0 after this button (1 wraps to 0), the value Traducir and PausaX read as
+				// Stores 1 after this button (0 becomes 1), the value Traducir and PausaX read as
 				// Spanish.
-				if (idiosmais == 1)
+				if (idiosmais == 0)
 				{
 				idiosmais ++;
 				if ( idiosmais >= 2)idiosmais =0;
@@ -191,9 +191,9 @@ public class MENUINICIO : MonoBehaviour
 				
 	virtual public void IdiomaIngl ()
 				{
-				// Stores 1 after this button, the value read as English; the text is only redrawn
-				// when the value changed.
-				if (idiosmais == 0)
+				// Stores 0 after this button (1 wraps to 0), the value read as English; the text is
+				// only redrawn when the value changed.
+				if (idiosmais == 1)
 				{
 				idiosmais ++;
 				if ( idiosmais >= 2)idiosmais =0;

@@ -131,6 +131,7 @@ namespace UnityEngine
 			objects.Clear(); doomed.Clear(); invokes.Clear(); coroutines.Clear();
 			pendingLevel = null;
 			Application.loadedLevelName = name;
+			Drawn.Clear();
 			Report("scene " + name);
 			Compose(() => { if (SceneBuilder != null) SceneBuilder(name); });
 		}
