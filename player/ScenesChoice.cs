@@ -1,9 +1,94 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// Choosing a car, a rally and a stage, and the loading screen (jobs 5 to 8).
 public static partial class Scenes
 {
 	static void AddChoice()
 	{
+		table["m2"] = Choice;
+		table["loading"] = LoadingScreen;
+	}
+
+	/// m2: the car menu (eligeCar) with its twelve cars, the rally menu (eligerally) with its five
+	/// rallies, the stage strip (eligetramorally), the locks (candados) and the store button
+	/// (compras). The menus, the locks and the strip are shared between the scripts.
+	static void Choice()
+	{
+		GameObject menuScoche = Obj("menuScoche");
+		GameObject menuSRally = Off(Obj("menuSRally"));
+		GameObject menutramorally = Off(Obj("menutramorally"));
+		Obj("compras", typeof(compras));
+
+		var car = Obj("eligeCar", typeof(eligeCar)).GetComponent<eligeCar>();
+		car.menuScoche = menuScoche;
+		car.menuSRally = menuSRally;
+		car.creditos = Label("creditos");
+		car.costodelcoche = Label("costodelcoche", menuScoche.transform);
+		car.bcompr = Child(menuScoche.transform, "bcompr", typeof(Button));
+		car.bcompr2 = Label("bcompr2", car.bcompr.transform);
+		car.botonD = Child(menuScoche.transform, "cocheD");
+		car.botonI = Child(menuScoche.transform, "cocheI");
+		car.megusta = Label("megusta", menuScoche.transform);
+		car.megusta2 = Child(menuScoche.transform, "megusta2", typeof(Button)).GetComponent<Button>();
+		car.rate = Off(Obj("rate"));
+		car.megusta22 = Child(car.rate.transform, "megusta22", typeof(Button)).GetComponent<Button>();
+		car.panelmirar3 = Obj("panelmirar3");
+		car.nopuedesconti = Label("nopuedesconti", car.panelmirar3.transform);
+		car.panecomprar = Obj("panecomprar");
+		car.comprartexto = Label("comprartexto", car.panecomprar.transform);
+		// The cars 20 apart from x 0: polo at the left end, audis1 at the right (eligeCar's ends).
+		string[] cars = { "polo", "citroen", "fordF", "mini", "subaru06", "evo6", "ford2", "sunbaru00", "evo9", "delta", "peugeot205", "audis1" };
+		for (int i = 0; i < cars.Length; i++)
+		{
+			GameObject g = Obj(cars[i]);
+			g.transform.position = new Vector3(20 * i, 0, 0);
+			typeof(eligeCar).GetField(cars[i]).SetValue(car, g);
+		}
+
+		var rally = Obj("eligerally", typeof(eligerally)).GetComponent<eligerally>();
+		rally.menuScoche = menuScoche;
+		rally.menuSRally = menuSRally;
+		rally.menutramorally = menutramorally;
+		rally.botonD = Child(menuSRally.transform, "rallyD");
+		rally.botonI = Child(menuSRally.transform, "rallyI");
+		string[] rallies = { "usa", "japon", "australia", "finlandia", "gb" };
+		for (int i = 0; i < rallies.Length; i++)
+		{
+			GameObject g = Child(menuSRally.transform, rallies[i]);
+			g.transform.localPosition = new Vector3(20 * i, 0, 0);
+			typeof(eligerally).GetField(rallies[i]).SetValue(rally, g);
+		}
+
+		var stage = Obj("eligetramorally", typeof(eligetramorally)).GetComponent<eligetramorally>();
+		stage.menuSRallytramo = menutramorally;
+		stage.menuSrally = menuSRally;
+		stage.tramos = rally.tramos2 = Child(menutramorally.transform, "tramos");
+		stage.botonD = Child(menutramorally.transform, "tramoD");
+		stage.botonI = Child(menutramorally.transform, "tramoI");
+
+		var locks = Obj("candados", typeof(candados)).GetComponent<candados>();
+		locks.candadoob = car.candado = Child(menuScoche.transform, "candadoob");
+		locks.candadoob2 = rally.candado = Child(menuSRally.transform, "candadoob2");
+		locks.candadoob3 = Child(menutramorally.transform, "candadoob3");
+		locks.botonnext = Child(menuScoche.transform, "botonnext", typeof(Button)).GetComponent<Button>();
+		locks.botonnext2 = Child(menuSRally.transform, "botonnext2", typeof(Button)).GetComponent<Button>();
+		locks.botonnext3 = Child(menutramorally.transform, "botonnext3", typeof(Button)).GetComponent<Button>();
+
+		// The six stage cards that SELECTRAMO (added) finds by name, 20 apart from x 0.
+		for (int i = 1; i <= 6; i++) Obj("ss" + i).transform.position = new Vector3(20 * (i - 1), 0, 0);
+	}
+
+	/// loading: the stage's name, the first-visit image, the loading graphic and the ad panel with
+	/// its "< >" label; the panels start closed.
+	static void LoadingScreen()
+	{
+		var l = Obj("Loading", typeof(Loading)).GetComponent<Loading>();
+		l.nivel = Label("nivel");
+		l.panel = Off(Obj("panel"));
+		l.or = Label("or", l.panel.transform);
+		l.panel2 = Off(Obj("panel2"));
+		l.panel3 = Off(Obj("panel3"));
+		l.activaintrnet = Label("activaintrnet", l.panel3.transform);
 	}
 }

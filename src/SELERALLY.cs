@@ -82,6 +82,7 @@ public class SELERALLY : MonoBehaviour {
 	//SIGUIENTE
 	public 	void  Siguiente2 (){
 		boton2 = true;
+		seleccionTramo = true;
 		// The rally menu is hidden before Lugares opens the country menu; an index outside 0 to 4
 		// opens nothing and leaves no menu showing.
 		menuSRally.SetActive(false);
