@@ -67,10 +67,11 @@ public static partial class Scenes
 		stage.botonD = Child(menutramorally.transform, "tramoD");
 		stage.botonI = Child(menutramorally.transform, "tramoI");
 
+		// The locks start hidden, as the first car and rally are open; candados shows them.
 		var locks = Obj("candados", typeof(candados)).GetComponent<candados>();
-		locks.candadoob = car.candado = Child(menuScoche.transform, "candadoob");
-		locks.candadoob2 = rally.candado = Child(menuSRally.transform, "candadoob2");
-		locks.candadoob3 = Child(menutramorally.transform, "candadoob3");
+		locks.candadoob = car.candado = Off(Child(menuScoche.transform, "candadoob"));
+		locks.candadoob2 = rally.candado = Off(Child(menuSRally.transform, "candadoob2"));
+		locks.candadoob3 = Off(Child(menutramorally.transform, "candadoob3"));
 		locks.botonnext = Child(menuScoche.transform, "botonnext", typeof(Button)).GetComponent<Button>();
 		locks.botonnext2 = Child(menuSRally.transform, "botonnext2", typeof(Button)).GetComponent<Button>();
 		locks.botonnext3 = Child(menutramorally.transform, "botonnext3", typeof(Button)).GetComponent<Button>();

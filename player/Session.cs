@@ -47,7 +47,7 @@ public class Session
 				int frames = (int)Math.Round(float.Parse(rest, CultureInfo.InvariantCulture) / Time.fixedDeltaTime);
 				for (int i = 1; i < frames; i++) Host.Frame();
 				break;
-			case "click": Click(rest); break;
+			case "click": Host.StartNew(); Click(rest); break;
 			case "press": Host.PressedLabel = rest; break;
 			case "type": Host.TypedText = rest; break;
 			case "touch":

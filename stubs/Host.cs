@@ -167,6 +167,13 @@ namespace UnityEngine
 			if (pendingLevel != null) LoadScene(pendingLevel);
 		}
 
+		/// Start on the behaviours not started yet, as each frame begins (a scene just loaded has
+		/// them run before the host's input of its first frame reaches the scripts).
+		public static void StartNew()
+		{
+			foreach (MonoBehaviour b in Live()) if (!b.started) { b.started = true; Call(b, "Start"); }
+		}
+
 		/// Sends a message (a trigger, a collision, a tap) to every script on that object.
 		public static void Send(GameObject g, string message, params object[] args)
 		{

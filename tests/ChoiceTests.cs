@@ -17,7 +17,7 @@ public class ChoiceTests
 		using (var game = new Game())
 		{
 			PlayerPrefs.SetInt("monedas", 90000);
-			game.Run("scene m1", "click MENUINICIO.Etapa", "wait 0.1", "click eligeCar.MoverI", "wait 0.1");
+			game.Run("scene m1", "click MENUINICIO.Etapa", "click eligeCar.MoverI", "wait 0.1");
 			Assert.Equal("-$85000", game.Text("costodelcoche"));
 			Assert.Equal(Color.green, Colour("costodelcoche"));
 			Assert.True(game.Active("candadoob"));
@@ -109,7 +109,7 @@ public class ChoiceTests
 		using (var game = new Game())
 		{
 			PlayerPrefs.SetInt("Coches", 11);
-			game.Run("scene m1", "click MENUINICIO." + mode, "wait 0.1", "click eligeCar.MoverI", "click eligeCar.MoverI", "wait 0.1", "click eligeCar.Siguiente");
+			game.Run("scene m1", "click MENUINICIO." + mode, "click eligeCar.MoverI", "click eligeCar.MoverI", "wait 0.1", "click eligeCar.Siguiente");
 			Assert.Equal(scene, game.Scene);
 			Assert.Equal(mode == "ContiCampe" ? 2 : 0, PlayerPrefs.GetInt("CocheCamp"));
 			if (scene == "m2") Assert.True(game.Active("menuSRally"));
@@ -172,22 +172,22 @@ public class ChoiceTests
 	{
 		using (var game = new Game())
 		{
-			game.Run("scene m1", "click MENUINICIO.Etapa", "wait 0.1", "click eligeCar.Siguiente", "click eligerally.MoverI", "wait 0.1");
+			game.Run("scene m1", "click MENUINICIO.Etapa", "click eligeCar.Siguiente", "click eligerally.MoverI", "wait 0.1");
 			Assert.True(game.Active("candadoob2"));
 			game.Run("click eligerally.Siguiente2");
 			Assert.True(game.Active("menuSRally"));
 			game.Run("click eligerally.Volver1");
 			Assert.True(game.Active("menuScoche"));
-			game.Run("click eligerally.Volver", "wait 0.1");
+			game.Run("click eligerally.Volver");
 			Assert.Equal("m1", game.Scene);
 
 			PlayerPrefs.SetInt("Rally", 1);
-			game.Run("click MENUINICIO.Etapa", "wait 0.1", "click eligeCar.Siguiente", "click eligerally.MoverI", "wait 0.1", "click eligerally.Siguiente2");
+			game.Run("click MENUINICIO.Etapa", "click eligeCar.Siguiente", "click eligerally.MoverI", "wait 0.1", "click eligerally.Siguiente2");
 			Assert.True(game.Active("menutramorally"));
 			Assert.Equal("(280.00, 0.00, 0.00)", game.Get("tramos.Transform.position"));
 			Assert.Equal("7", game.Get("eligetramorally.selecTramo"));
 
-			game.Run("scene m1", "click MENUINICIO.Rally", "wait 0.1", "click eligeCar.Siguiente", "click eligerally.MoverI", "wait 0.1", "click eligerally.Siguiente2");
+			game.Run("scene m1", "click MENUINICIO.Rally", "click eligeCar.Siguiente", "click eligerally.MoverI", "wait 0.1", "click eligerally.Siguiente2");
 			Assert.Equal("loading", game.Scene);
 			Assert.Equal("6", game.Get("Finaltramo.faserally"));
 		}
@@ -203,7 +203,7 @@ public class ChoiceTests
 		using (var game = new Game())
 		{
 			PlayerPrefs.SetInt("Rally", 4);
-			game.Run("scene m1", "click MENUINICIO.Etapa", "wait 0.1", "click eligeCar.Siguiente");
+			game.Run("scene m1", "click MENUINICIO.Etapa", "click eligeCar.Siguiente");
 			Run(game, "click eligerally.MoverI", rally);
 			game.Run("wait 0.1", "click eligerally.Siguiente2", "wait 0.1");
 			Assert.Equal("(" + x + ", 0.00, 0.00)", game.Get("tramos.Transform.position"));
@@ -218,7 +218,7 @@ public class ChoiceTests
 	{
 		using (var game = new Game())
 		{
-			game.Run("scene m1", "click MENUINICIO.Etapa", "wait 0.1", "click eligeCar.Siguiente", "click eligerally.Siguiente2", "click eligetramorally.MoverI", "click eligetramorally.Volver2");
+			game.Run("scene m1", "click MENUINICIO.Etapa", "click eligeCar.Siguiente", "click eligerally.Siguiente2", "click eligetramorally.MoverI", "click eligetramorally.Volver2");
 			Assert.Equal("1", game.Get("eligetramorally.selecTramo"));
 			Assert.True(game.Active("menuSRally"));
 			game.Run("click eligerally.Siguiente2", "wait 0.1");
@@ -257,7 +257,7 @@ public class ChoiceTests
 		using (var game = new Game())
 		{
 			PlayerPrefs.SetInt("Rally", 2);
-			game.Run("scene m1", "click MENUINICIO.Etapa", "wait 0.1", "click eligeCar.Siguiente", "click eligerally.MoverI", "click eligerally.MoverI",
+			game.Run("scene m1", "click MENUINICIO.Etapa", "click eligeCar.Siguiente", "click eligerally.MoverI", "click eligerally.MoverI",
 				"wait 0.1", "click eligerally.Siguiente2", "click eligetramorally.Siguiente3", "wait 0.1");
 			Assert.Equal("Australia SS1. Cargelligo 4.4km", game.Text("nivel"));
 			Assert.True(game.Active("ajustaimajen"));
