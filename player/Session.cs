@@ -139,7 +139,8 @@ public class Session
 		{
 			type = Scenes.ScriptType(p[0]);
 			FieldInfo sf = type.GetField(p[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
-			target = sf != null ? null : Script(p[0]);
+			PropertyInfo sp = type.GetProperty(p[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+			target = sf != null || sp != null ? null : Script(p[0]);
 			member = p[1];
 		}
 		else

@@ -125,7 +125,7 @@ tfreno2 = tfreno;
 	instanciarprefab.contnotas ++;
 	}
 	
-	if(adelante == 2)
+	else if(adelante == 2)
 	{
 	instanciarprefab.texturai=true;
 	notextura=true;
@@ -147,7 +147,7 @@ tfreno2 = tfreno;
 	instanciarprefab.contnotas2 ++;
 	}
 	
-	if(adelante2 == 2)
+	else if(adelante2 == 2)
 	{
 	adelante2=0;
 	instanciarprefab.contnotas2 -=2;
