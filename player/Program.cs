@@ -10,8 +10,15 @@ public static class Program
 		string line;
 		while (!session.Quit && (line = Console.ReadLine()) != null)
 		{
-			string shown = session.Run(line);
-			if (shown.Length > 0) Console.WriteLine(shown);
+			try
+			{
+				string shown = session.Run(line);
+				if (shown.Length > 0) Console.WriteLine(shown);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("error " + e.Message);
+			}
 		}
 		return 0;
 	}
