@@ -156,6 +156,12 @@ namespace UnityEngine
 			RunInvokes();
 			RunCoroutines();
 			Broadcast("LateUpdate");
+			// Each enabled camera sends OnPreCull to the scripts on its object before it culls.
+			foreach (MonoBehaviour b in Live())
+			{
+				Camera cam = b.GetComponent<Camera>();
+				if (b.started && cam != null && cam.enabled) Call(b, "OnPreCull");
+			}
 			Drawn.Clear();
 			Broadcast("OnGUI");
 			PressedLabel = null;
