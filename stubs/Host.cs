@@ -153,8 +153,8 @@ namespace UnityEngine
 						g.transform.position = g.transform.position + r.velocity * Time.fixedDeltaTime * Time.timeScale;
 				}
 			}
-			Broadcast("Update");
 			RunInvokes();
+			Broadcast("Update");
 			RunCoroutines();
 			Broadcast("LateUpdate");
 			// Each enabled camera sends OnPreCull to the scripts on its object before it culls.
