@@ -142,7 +142,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Time.Advance();
-			foreach (MonoBehaviour b in Live()) if (!b.started) { b.started = true; Call(b, "Start"); }
+			StartNew();
 			if (Time.timeScale > 0)
 			{
 				Broadcast("FixedUpdate");
