@@ -123,6 +123,7 @@ public class Session
 	void Set(string path, string value)
 	{
 		string[] p = path.Split('.');
+		if (p.Length == 2) { Member(Scenes.ScriptType(p[0]), p[1]).Set(null, value); return; }
 		GameObject g = Named(p[0]);
 		object target = p[1] == "GameObject" ? (object)g : p[1] == "Transform" ? g.transform : g.GetComponent(p[1]) ?? (object)Host.ComponentsOf(g).FirstOrDefault(c => c.GetType().Name == p[1]);
 		if (target == null) throw new ArgumentException("no " + p[1] + " on " + p[0]);

@@ -197,6 +197,9 @@ public class tiempototatrally : MonoBehaviour {
 		var temposCen = new UnityScript.Lang.Array (new object[]{ tplayer, tRolh, tMcrae, tKankunen, tSainz, tHirvonen, tBurns, tSalonen, tAlen, tSordo });
 		temposCen.Sort ();
 		tempoPrimeiro = ((int)temposCen[0]);
+		// Positions 0 to 3, that is the top four, qualify for the next rally: the player is in
+		// them when the fifth time is slower. Decided before the loop so that every row reads it.
+		pasararally = (int)temposCen [4] > tplayer;
 
 		// i3 is the 0-based finishing position. Exactly one branch below matches each position
 		// because the times are distinct.
@@ -206,11 +209,6 @@ public class tiempototatrally : MonoBehaviour {
 			tempoInI = tplayer;
 			CalcularMSC ();
 			tempoplayer = tempoInS;
-			// Positions 0 to 3, that is the top four, qualify for the next rally.
-			if (i3 <= 3)
-				pasararally = true;
-			else
-				pasararally = false;
 			// Points are (10 - i3) * 2: first gets 20, fourth gets 14, tenth gets 2. They are
 			// written only while pasararally is true.
 			if(camppunts == true && choques.campeonato == 1 && pasararally == true)
@@ -228,9 +226,6 @@ public class tiempototatrally : MonoBehaviour {
 			tempoInI = tRolh;
 			CalcularMSC ();
 			tempoRolh = tempoInS;
-			// pasararally is assigned only in the player's branch. A rival placed ahead of the
-			// player therefore reads the value left from before this loop, and one placed behind
-			// reads this stage's value.
 			if(camppunts == true && choques.campeonato == 1 && pasararally == true)
 				ordenarcampeonato.mRolh = (i3 -10) * -1 * 2;
 			tiempoMSC [i3] = tempoRolh;
