@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -16,9 +17,10 @@ public class ResultsTests
 		return new Game(scene);
 	}
 
+	/// The next stage: the car (issue 5's part of the stage) frees the brake of the last finish.
 	static void Again(Game game, string scene)
 	{
-		foreach (FieldInfo f in typeof(controldecoche).GetFields(BindingFlags.Static | BindingFlags.Public)) if (f.Name == "fin") f.SetValue(null, false);
+		controldecoche.fin = false;
 		game.Run("scene " + scene);
 	}
 
@@ -236,7 +238,7 @@ public class ResultsTests
 			Assert.Equal(1, PlayerPrefs.GetInt("Rally"));
 			Assert.Equal(7500, PlayerPrefs.GetInt("monedas"));
 			game.Run("wait 1");
-			Assert.Equal("4", game.Get("copaoro.Transform.eulerAngles").Split(',')[1].Trim(' ', '(', ')').Split('.')[0]);
+			Assert.InRange(float.Parse(game.Get("copaoro.Transform.eulerAngles").Trim('(', ')').Split(',')[1], CultureInfo.InvariantCulture), 4f, 4.1f);
 			game.Run("click podiuns.SiguienteRal");
 			Assert.Equal("loading", game.Scene);
 
