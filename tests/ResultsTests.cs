@@ -17,26 +17,21 @@ public class ResultsTests
 		return new Game(scene);
 	}
 
-	/// The next stage: the car (issue 5's part of the stage) frees the brake of the last finish.
-	static void Again(Game game, string scene)
-	{
-		controldecoche.fin = false;
-		game.Run("scene " + scene);
-	}
 
 	[Fact]
 	public void StageFinishRanksTheTimePaysCoinsAndKeepsTheRecord()
 	{
 		using (var game = Fresh("m1"))
 		{
-			game.Run("click MENUINICIO.Etapa", "scene T1", "wait 4.02", "wait 115", "enter meta coche");
-			Assert.Equal("11500", game.Get("tiempo.centesimas2"));
+			game.Run("click MENUINICIO.Etapa", "scene T1", "wait 4", "wait 115", "enter meta coche");
+			Assert.Equal("11500", game.Get("Finaltramo.centesimastotal"));
+			string stopped = game.Get("tiempo.centesimas2");
 			Assert.Equal("PLAYER 01:55:00 +00:00:00", game.Text("posicions1") + " " + game.Text("tempo1") + " " + game.Text("tempo1DIFF"));
 			Assert.Equal("W.Rolh 01:56:00 +00:01:00", game.Text("posicions2") + " " + game.Text("tempo2") + " " + game.Text("tempo2DIFF"));
 			Assert.Equal("D.Sordo", game.Text("posicions10"));
 			Assert.Equal("300", game.Get("ordenarposicionesfinal.MonedasParaPlayer"));
 			game.Run("wait 1");
-			Assert.Equal("11500", game.Get("tiempo.centesimas2"));
+			Assert.Equal(stopped, game.Get("tiempo.centesimas2"));
 			game.Run("click Finaltramo.SeguiraRally");
 			Assert.False(game.Active("tabla"));
 			Assert.True(game.Active("tablarecord"));
@@ -50,8 +45,8 @@ public class ResultsTests
 			Assert.Equal("m2", game.Scene);
 			Assert.Equal(400, PlayerPrefs.GetInt("monedas"));
 
-			Again(game, "T1");
-			game.Run("wait 4.02", "wait 100", "enter meta coche", "click Finaltramo.Seguirarecord");
+			game.Run("scene T1");
+			game.Run("wait 4", "wait 100", "enter meta coche", "click Finaltramo.Seguirarecord");
 			Assert.True(game.Active("p1"));
 			Assert.Equal("PLAYER 01:40:00 D.Sordo 01:50:00", game.Text("recordNombre") + " " + game.Text("recordTiempo") + " " + game.Text("segundorecordNombre") + " " + game.Text("segundorecordTiempo"));
 			Assert.Equal(1, PlayerPrefs.GetInt("Si"));
@@ -59,8 +54,8 @@ public class ResultsTests
 			game.Run("click Finaltramo.Seguiraescena");
 			Assert.Equal(400 + 100 + 300 + 500, PlayerPrefs.GetInt("monedas"));
 
-			Again(game, "T1");
-			game.Run("wait 4.02", "wait 115", "enter meta coche", "click Finaltramo.Seguirarecord");
+			game.Run("scene T1");
+			game.Run("wait 4", "wait 115", "enter meta coche", "click Finaltramo.Seguirarecord");
 			Assert.Equal("PLAYER 01:40:00 +00:15:00", game.Text("recordNombre") + " " + game.Text("recordTiempo") + " " + game.Text("diferenciamas"));
 		}
 	}
@@ -127,7 +122,7 @@ public class ResultsTests
 			// After five stages the player is fifth on time; the sixth takes the player second.
 			Save(" tScore", "Player", 60000, "Kankunen", 59000, "Rolh", 59900, "Mcrae", 59950, "Sainz", 59980, "Hirvonen", 61000, "Burns", 61000, "Salonen", 61000, "Alen", 61000, "Sordo", 61000);
 			Save(" Score", "Player", 40, "Kankunen", 44, "Rolh", 38, "Mcrae", 18, "Sainz", 20, "Hirvonen", 20, "Burns", 20, "Salonen", 20, "Alen", 20, "Sordo", 20);
-			game.Run("scene m1", "click MENUINICIO.ContiCampe", "scene T6", "wait 4.02", "wait 140", "enter meta coche", "wait 0.2");
+			game.Run("scene m1", "click MENUINICIO.ContiCampe", "scene T6", "wait 4", "wait 140", "enter meta coche", "wait 0.2");
 			Assert.Equal("True", game.Get("tiempototatrally.pasararally"));
 			Assert.Equal("20", game.Get("ordenarcampeonato.mKankunen"));
 			Assert.Equal("18", game.Get("ordenarcampeonato.mplayer"));
