@@ -36,6 +36,9 @@ public class Session
 		string verb = space < 0 ? line : line.Substring(0, space);
 		string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
 		string[] words = rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+		// A scene that a script just loaded has its Start before the host's input or a look at it,
+		// as in the engine, where its first frame comes first.
+		if (verb != "scene" && verb != "wait") Host.StartNew();
 		switch (verb)
 		{
 			case "show": return Show();
@@ -47,7 +50,7 @@ public class Session
 				int frames = (int)Math.Round(float.Parse(rest, CultureInfo.InvariantCulture) / Time.fixedDeltaTime);
 				for (int i = 1; i < frames; i++) Host.Frame();
 				break;
-			case "click": Host.StartNew(); Click(rest); break;
+			case "click": Click(rest); break;
 			case "press": Host.PressedLabel = rest; break;
 			case "type": Host.TypedText = rest; break;
 			case "touch":

@@ -104,8 +104,8 @@ public class ResultsTests
 			game.Run("set choques.campeonato " + mode, "set controldecoche.falloM 35", "click Finaltramo.Seguiraescena");
 			Assert.Equal(next, game.Scene);
 			Assert.Equal(faseCamp, PlayerPrefs.GetInt("FaseCamp"));
-			Assert.Equal(faserally.ToString(), game.Get("Finaltramo.faserally"));
 			Assert.Equal(mode == 1 ? 35 : 0, PlayerPrefs.GetInt("FalloM"));
+			Assert.Equal(faserally.ToString(), game.Get("Finaltramo.faserally"));
 		}
 	}
 
