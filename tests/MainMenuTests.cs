@@ -19,6 +19,8 @@ public class MainMenuTests
 			Assert.True(game.Active("menu1"));
 			game.Run("click creditos.Creditoson");
 			Assert.Equal("CREDITOS", game.Scene);
+			game.Run("click creditos.Continuarcredosf");
+			Assert.Equal("m1", game.Scene);
 		}
 	}
 
