@@ -459,6 +459,9 @@ public class MENUINICIO : MonoBehaviour
 				PlayerPrefs.DeleteKey ("Alen Score");
 				PlayerPrefs.DeleteKey ("Sordo Score");
 				PlayerPrefs.DeleteKey ("CocheCamp");
+				// Kept in step with the deleted "FaseCamp" key, so ContiCampe starts a new
+				// championship.
+				faseCamp2 = 0;
 				borrarcamp.SetActive(false);
 				Atras ();
 				}

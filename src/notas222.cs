@@ -116,8 +116,9 @@ tfreno2 = tfreno;
 	
 	
 	void  MarchaAtras(){
-	// Every third pass through the same trigger counts as going backwards: the count is wound back
-	// by 2 and the reverse signal is set.
+	// Every second entry into the same trigger is the pass back through it: the count, raised by 1
+	// first, is wound back by 2, so the bar is where it was before the note, and the reverse
+	// signal is set.
 	if(adelante == 0 || adelante == 1){
 	instanciarprefab.texturai=false;
 	notextura=false;
@@ -125,7 +126,7 @@ tfreno2 = tfreno;
 	instanciarprefab.contnotas ++;
 	}
 	
-	else if(adelante == 2)
+	if(adelante == 2)
 	{
 	instanciarprefab.texturai=true;
 	notextura=true;
@@ -139,7 +140,7 @@ tfreno2 = tfreno;
 	}
 	
 	/// <summary>
-	/// Same third-pass rule for opponents, on the second counter.
+	/// Same second-pass rule for opponents, on the second counter.
 	/// </summary>
 	void  MarchaAtras2(){
 	if(adelante2 == 0 || adelante2 == 1){
@@ -147,7 +148,7 @@ tfreno2 = tfreno;
 	instanciarprefab.contnotas2 ++;
 	}
 	
-	else if(adelante2 == 2)
+	if(adelante2 == 2)
 	{
 	adelante2=0;
 	instanciarprefab.contnotas2 -=2;

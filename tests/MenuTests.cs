@@ -90,6 +90,9 @@ public class MenuTests
 			Assert.True(game.Active("menu1"));
 			Assert.False(game.Active("borrarcamp"));
 			Assert.All(progress, key => Assert.Equal(!championship.Contains(key), PlayerPrefs.HasKey(key)));
+			// The deleted championship is not begun: continuing it goes to the car choice.
+			game.Run("click MENUINICIO.Inicio", "click MENUINICIO.Campeonato", "click MENUINICIO.ContiCampe");
+			Assert.Equal("m2", game.Scene);
 		}
 	}
 

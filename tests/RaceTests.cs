@@ -214,20 +214,27 @@ public class RaceTests
 		}
 	}
 
-	[Theory]
-	[InlineData(1, 1, false)]
-	[InlineData(2, 2, false)]
-	[InlineData(3, 0, true)]
-	[InlineData(4, 1, false)]
-	public void EveryThirdPassIsBackwards(int passes, int bar, bool warned)
+	// The second entry into the same note is the pass back through it: the bar goes back to where it
+	// was, the warning shows until the car faces forward again, and the reverse heading is taken.
+	[Fact]
+	public void TheSecondPassIsThePassBack()
 	{
 		using (var game = Race())
 		{
-			game.Run("wait 4", "set DELTAFINAL.Transform.eulerAngles 0,30,0");
-			for (int i = 0; i < passes; i++) game.Run("enter nota3 coche");
-			Assert.Equal(bar.ToString(), game.Get("instanciarprefab.contnotas"));
-			Assert.Equal(warned, game.Get("instanciarprefab.texturai") == "True");
-			Assert.Equal(passes >= 3 ? "30" : "0", game.Get("DELTAFINAL.controldecoche.anguloC"));
+			game.Run("wait 4", "set DELTAFINAL.Transform.eulerAngles 0,90,0", "enter nota3 coche");
+			Assert.Equal("1", game.Get("instanciarprefab.contnotas"));
+			Assert.Equal("False", game.Get("instanciarprefab.texturai"));
+			Assert.Equal("True", game.Get("nota3.AudioSource.isPlaying"));
+			game.Run("set nota3.AudioSource.isPlaying false", "set DELTAFINAL.Transform.eulerAngles 0,270,0", "enter nota3 coche");
+			Assert.Equal("0", game.Get("instanciarprefab.contnotas"));
+			Assert.Equal("True", game.Get("instanciarprefab.texturai"));
+			Assert.Equal("False", game.Get("nota3.AudioSource.isPlaying"));
+			Assert.Equal("270", game.Get("DELTAFINAL.controldecoche.anguloC"));
+			game.Run("set DELTAFINAL.Transform.eulerAngles 0,90,0");
+			Assert.Equal("False", game.Get("instanciarprefab.texturai"));
+			game.Run("enter nota3 coche");
+			Assert.Equal("1", game.Get("instanciarprefab.contnotas"));
+			Assert.Equal("True", game.Get("nota3.AudioSource.isPlaying"));
 		}
 	}
 
