@@ -153,8 +153,8 @@ namespace UnityEngine
 						g.transform.position = g.transform.position + r.velocity * Time.fixedDeltaTime * Time.timeScale;
 				}
 			}
-			RunInvokes();
 			Broadcast("Update");
+			RunInvokes();
 			RunCoroutines();
 			Broadcast("LateUpdate");
 			// Each enabled camera sends OnPreCull to the scripts on its object before it culls.
@@ -273,7 +273,7 @@ namespace UnityEngine
 			if (g.transform.parent != null) g.transform.parent.children.Remove(g.transform);
 		}
 
-		// Invoke and InvokeRepeating, on scaled time.
+		// Invoke and InvokeRepeating, on scaled time; due calls run after Update, as in the engine.
 		internal class Invocation
 		{
 			public MonoBehaviour owner;

@@ -36,8 +36,10 @@ public class RaceTests
 			Assert.Equal("False", game.Get("controldecoche.salida"));
 			Assert.Equal("False", game.Get("controlRuedas.salida2"));
 			Assert.False(game.Active("salida"));
+			// The clock's timer starts the frame after the last tick, and the text is written
+			// before that frame's ticks: 296 hundredths shown three seconds later.
 			game.Run("wait 3");
-			Assert.Equal("00:03:00", game.Text("crono"));
+			Assert.Equal("00:02:96", game.Text("crono"));
 
 			game.Run("set DELTAFINAL.Rigidbody.velocity 0,0,25", "wait 0.04");
 			Assert.Equal("100", game.Text("txt"));
@@ -325,7 +327,7 @@ public class RaceTests
 			game.Run("wait 4", "click PausaX.ActivarPausa", "wait 1");
 			Assert.True(game.Active("menupausa"));
 			Assert.Equal("00:00:00", game.Text("crono"));
-			game.Run("click PausaX.Continuar", "wait 0.98");
+			game.Run("click PausaX.Continuar", "wait 1");
 			Assert.Equal("00:01:00", game.Text("crono"));
 
 			Assert.Equal("7", game.Get("Camera.SmoothFollow.distance"));

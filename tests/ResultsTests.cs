@@ -23,11 +23,12 @@ public class ResultsTests
 	{
 		using (var game = Fresh("m1"))
 		{
+			// The clock starts the frame after the countdown, so 115 s later it holds 11498.
 			game.Run("click MENUINICIO.Etapa", "scene T1", "wait 4", "wait 115", "enter meta coche");
-			Assert.Equal("11500", game.Get("Finaltramo.centesimastotal"));
+			Assert.Equal("11498", game.Get("Finaltramo.centesimastotal"));
 			string stopped = game.Get("tiempo.centesimas2");
-			Assert.Equal("PLAYER 01:55:00 +00:00:00", game.Text("posicions1") + " " + game.Text("tempo1") + " " + game.Text("tempo1DIFF"));
-			Assert.Equal("W.Rolh 01:56:00 +00:01:00", game.Text("posicions2") + " " + game.Text("tempo2") + " " + game.Text("tempo2DIFF"));
+			Assert.Equal("PLAYER 01:54:98 +00:00:00", game.Text("posicions1") + " " + game.Text("tempo1") + " " + game.Text("tempo1DIFF"));
+			Assert.Equal("W.Rolh 01:56:00 +00:01:02", game.Text("posicions2") + " " + game.Text("tempo2") + " " + game.Text("tempo2DIFF"));
 			Assert.Equal("D.Sordo", game.Text("posicions10"));
 			Assert.Equal("300", game.Get("ordenarposicionesfinal.MonedasParaPlayer"));
 			game.Run("wait 1");
@@ -35,7 +36,7 @@ public class ResultsTests
 			game.Run("click Finaltramo.SeguiraRally");
 			Assert.False(game.Active("tabla"));
 			Assert.True(game.Active("tablarecord"));
-			Assert.Equal("D.Sordo 01:50:00 PLAYER 01:55:00 +00:05:00", game.Text("recordNombre") + " " + game.Text("recordTiempo") + " " + game.Text("segundorecordNombre") + " " + game.Text("segundorecordTiempo") + " " + game.Text("diferenciamas"));
+			Assert.Equal("D.Sordo 01:50:00 PLAYER 01:54:98 +00:04:98", game.Text("recordNombre") + " " + game.Text("recordTiempo") + " " + game.Text("segundorecordNombre") + " " + game.Text("segundorecordTiempo") + " " + game.Text("diferenciamas"));
 			Assert.True(game.Active("p2"));
 			Assert.Equal("0", game.Get("recordstramos.MonedasParaPlayer2"));
 			Assert.Equal("", game.Text("Monedolas"));
@@ -48,15 +49,15 @@ public class ResultsTests
 			game.Run("scene T1");
 			game.Run("wait 4", "wait 100", "enter meta coche", "click Finaltramo.Seguirarecord");
 			Assert.True(game.Active("p1"));
-			Assert.Equal("PLAYER 01:40:00 D.Sordo 01:50:00", game.Text("recordNombre") + " " + game.Text("recordTiempo") + " " + game.Text("segundorecordNombre") + " " + game.Text("segundorecordTiempo"));
+			Assert.Equal("PLAYER 01:39:98 D.Sordo 01:50:00", game.Text("recordNombre") + " " + game.Text("recordTiempo") + " " + game.Text("segundorecordNombre") + " " + game.Text("segundorecordTiempo"));
 			Assert.Equal(1, PlayerPrefs.GetInt("Si"));
-			Assert.Equal(10000, PlayerPrefs.GetInt("Player RScore"));
+			Assert.Equal(9998, PlayerPrefs.GetInt("Player RScore"));
 			game.Run("click Finaltramo.Seguiraescena");
 			Assert.Equal(400 + 100 + 300 + 500, PlayerPrefs.GetInt("monedas"));
 
 			game.Run("scene T1");
 			game.Run("wait 4", "wait 115", "enter meta coche", "click Finaltramo.Seguirarecord");
-			Assert.Equal("PLAYER 01:40:00 +00:15:00", game.Text("recordNombre") + " " + game.Text("recordTiempo") + " " + game.Text("diferenciamas"));
+			Assert.Equal("PLAYER 01:39:98 +00:15:00", game.Text("recordNombre") + " " + game.Text("recordTiempo") + " " + game.Text("diferenciamas"));
 		}
 	}
 
@@ -130,7 +131,7 @@ public class ResultsTests
 			Assert.Equal("1", game.Get("trofeos.posicionc"));
 			game.Run("click Finaltramo.SeguiraRally");
 			Assert.Equal("J.Kankunen 12:14:09 +00:00:00", game.Text("posicions1") + " " + game.Text("tempo1") + " " + game.Text("tempo1DIFF"));
-			Assert.Equal("PLAYER 12:20:00 +00:05:91", game.Text("posicions2") + " " + game.Text("tempo2") + " " + game.Text("tempo2DIFF"));
+			Assert.Equal("PLAYER 12:19:98 +00:05:89", game.Text("posicions2") + " " + game.Text("tempo2") + " " + game.Text("tempo2DIFF"));
 			game.Run("wait 0.3", "click Finaltramo.Seguiracampeonato");
 			Assert.True(game.Active("tablacampeonato"));
 			Assert.Equal("J.Kankunen 64 +20", game.Text("posicionsp1") + " " + game.Text("pt1") + " " + game.Text("pmt1"));
@@ -141,10 +142,10 @@ public class ResultsTests
 			Assert.False(PlayerPrefs.HasKey("Final"));
 			game.Run("click ordenarcampeonato.Guardar", "click ordenarposicionesfinal.GuardarTempo2");
 			Assert.Equal(58, PlayerPrefs.GetInt("Player Score"));
-			Assert.Equal(74000, PlayerPrefs.GetInt("Player tScore"));
+			Assert.Equal(73998, PlayerPrefs.GetInt("Player tScore"));
 			game.Run("scene JT2");
 			Assert.Equal("58", game.Get("ordenarcampeonato.fplayer"));
-			Assert.Equal("74000", game.Get("ordenarposicionesfinal.gtplayer"));
+			Assert.Equal("73998", game.Get("ordenarposicionesfinal.gtplayer"));
 		}
 	}
 
