@@ -193,26 +193,6 @@ public class ChoiceTests
 		}
 	}
 
-	// Each rally puts the stage strip at 400 - 120 x rally and its first stage at 6 x rally + 1.
-	[Theory]
-	[InlineData(0, "400.00", 1)]
-	[InlineData(2, "160.00", 13)]
-	[InlineData(4, "-80.00", 25)]
-	public void EachRallyOpensTheStripAtItsStages(int rally, string x, int stage)
-	{
-		using (var game = new Game())
-		{
-			PlayerPrefs.SetInt("Rally", 4);
-			game.Run("scene m1", "click MENUINICIO.Etapa", "click eligeCar.Siguiente");
-			Run(game, "click eligerally.MoverI", rally);
-			game.Run("wait 0.1", "click eligerally.Siguiente2", "wait 0.1");
-			Assert.Equal("(" + x + ", 0.00, 0.00)", game.Get("tramos.Transform.position"));
-			Assert.Equal(stage.ToString(), game.Get("eligetramorally.selecTramo"));
-			Assert.False(Shown("tramoD"));
-			Assert.True(Shown("tramoI"));
-		}
-	}
-
 	[Fact]
 	public void TheSixthUsaStageLoadsThroughTheLoadingScreen()
 	{

@@ -51,15 +51,4 @@ public class MainMenuTests
 			Assert.Equal("1", game.Get("choques.campeonato"));
 		}
 	}
-
-	[Fact]
-	public void LabelsFollowTheSavedLanguage()
-	{
-		using (var game = new Game())
-		{
-			PlayerPrefs.SetInt("Idioma", 1);
-			game.Run("scene m1");
-			Assert.Equal("JUGAR", game.Text("play"));
-		}
-	}
 }

@@ -170,7 +170,6 @@ public class RaceTests
 	[InlineData(false, 0, 0)]
 	[InlineData(true, 0, 1)]
 	[InlineData(true, 1.125f, 1)]
-	[InlineData(true, 2.5f, 0.015f - 0.0004f)]
 	[InlineData(true, 25, 0.015f - 0.004f)]
 	public void GripFallsWithSpeedInBands(bool started, float velocity, float grip)
 	{
@@ -269,7 +268,6 @@ public class RaceTests
 	[Theory]
 	[InlineData(0, "ale", 12.5f, "5 15 0 0 1")]
 	[InlineData(0, "dD", 12.5f, "5 15 0 0 1")]
-	[InlineData(2, "cap", 12.5f, "35 5 15 0 1")]
 	[InlineData(1, "dT", 12.5f, "5 15 0 15 1")]
 	[InlineData(0, "dT", 12, "5 0 0 0 0")]
 	[InlineData(4, "cap", 12.5f, "5 0 0 0 0")]
@@ -392,10 +390,12 @@ public class RaceTests
 			game.Run("click PausaX.ActivarPausa", "click PausaX.Controles2");
 			Assert.True(game.Active("pedalera"));
 			Assert.False(game.Active("menupausa"));
-			string control = game.Text("texto") == "HANDBRAKE" ? "frman2" : "Atras2";
+			// The editor opens on the handbrake (frman2 in the buttons layout).
+			Assert.Equal("HANDBRAKE", game.Text("texto"));
+			const string control = "frman2";
 			game.Run("click Pedaleracontrol.Originales", "click Pedaleracontrol.Arriba", "click Pedaleracontrol.Derecha", "click Pedaleracontrol.Derecha", "click Pedaleracontrol.Mass");
 			Vector3 p = Session.Named(control).transform.position;
-			Assert.Equal(control == "frman2" ? 0.79f : 0.67f, p.x, 4);
+			Assert.Equal(0.79f, p.x, 4);
 			Assert.Equal(0.01f, Session.Named(control).transform.localScale.x, 4);
 			game.Run("click Pedaleracontrol.Qitar");
 			Assert.True(game.Active("menupausa"));

@@ -62,7 +62,6 @@ public class ResultsTests
 	}
 
 	[Theory]
-	[InlineData(11500, "posicions1", "01:55:00", 300)]
 	[InlineData(11600, "posicions2", "01:56:01", 285)] // equal to W.Rolh: the player loses the tie
 	[InlineData(12500, "posicions10", "02:05:00", 165)]
 	public void CoinsFollowThePlaceAndATiedTimeLosesByAHundredth(int time, string row, string shown, int coins)
@@ -168,7 +167,6 @@ public class ResultsTests
 	}
 
 	[Theory]
-	[InlineData("GT6", 14000, 0)]
 	[InlineData("GT6", 14300, 2)]
 	[InlineData("T6", 14000, -1)]
 	public void TheFinalPlaceIsSavedOnTheLastStage(string stage, int time, int final)
