@@ -194,10 +194,8 @@ public class Session
 	{
 		if (t == typeof(string)) return v;
 		if (t == typeof(Vector3)) return ParseVector(v);
-		if (t == typeof(Vector2)) return (Vector2)ParseVector(v);
 		if (t == typeof(bool)) return bool.Parse(v);
 		if (t == typeof(float[])) return v.Split(',').Select(x => float.Parse(x, CultureInfo.InvariantCulture)).ToArray();
-		if (t.IsEnum) return Enum.Parse(t, v);
 		if (typeof(UnityEngine.Object).IsAssignableFrom(t)) return v == "null" ? null : (object)(typeof(GameObject) == t ? Named(v) : Named(v).GetComponent(t));
 		return Convert.ChangeType(v, t, CultureInfo.InvariantCulture);
 	}

@@ -8,12 +8,10 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public Vector3 angularVelocity;
 		public float drag;
 		public float angularDrag = 0.05f;
 		public float mass = 1;
 		public Vector3 centerOfMass;
-		public bool isKinematic;
 		/// Changes the velocity by force / mass over one fixed step.
 		public void AddForce(Vector3 force) { velocity = velocity + force / mass * Time.fixedDeltaTime; }
 	}
@@ -21,7 +19,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool isTrigger;
-		public bool enabled = true;
 		public Bounds bounds { get { return new Bounds(transform.position, transform.localScale); } }
 	}
 
@@ -35,22 +32,16 @@ namespace UnityEngine
 	public class Collision
 	{
 		public Collider collider;
-		public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
-		public Vector3 relativeVelocity;
 	}
 
 	public struct WheelFrictionCurve
 	{
-		public float extremumSlip, extremumValue, asymptoteSlip, asymptoteValue, stiffness;
+		public float stiffness;
 	}
 
 	public struct WheelHit
 	{
-		public Vector3 point;
-		public Vector3 normal;
-		public float forwardSlip, sidewaysSlip, force;
-		public Collider collider;
+		public float sidewaysSlip;
 	}
 
 	public class WheelCollider : Collider
@@ -64,7 +55,6 @@ namespace UnityEngine
 		public Vector3 center;
 		public float radius = 0.5f;
 		public float suspensionDistance = 0.1f;
-		public bool isGrounded { get { return false; } }
 		/// No ground is simulated, so the wheel never touches any.
 		public bool GetGroundHit(out WheelHit hit) { hit = new WheelHit(); return false; }
 	}
@@ -78,18 +68,14 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float volume = 1;
 		public float pitch = 1;
-		public bool loop;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
-		public void PlayOneShot(AudioClip c) { isPlaying = true; }
 	}
 
 	public static class AudioListener
 	{
 		public static bool pause;
-		public static float volume = 1;
 	}
 
 	public class Camera : Behaviour
@@ -118,7 +104,6 @@ namespace UnityEngine
 			}
 			set { projection = value; customProjection = true; }
 		}
-		public void ResetProjectionMatrix() { customProjection = false; }
 
 		/// World to camera space, with the camera looking down its negative z.
 		public Matrix4x4 worldToCameraMatrix
@@ -135,8 +120,6 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		readonly System.Collections.Generic.Dictionary<string, float> floats = new System.Collections.Generic.Dictionary<string, float>();
-		public Color color = Color.white;
-		public Texture mainTexture;
 		public void SetFloat(string property, float value) { floats[property] = value; }
 		public float GetFloat(string property) { float v; return floats.TryGetValue(property, out v) ? v : 0; }
 	}
@@ -155,13 +138,10 @@ namespace UnityEngine
 	}
 
 	public class Texture : Object { }
-	public class Texture2D : Texture { }
 
 	/// An on-screen image placed in viewport units: transform.position is its centre, localScale its size.
 	public class GUITexture : Behaviour
 	{
-		public Texture texture;
-		public Color color = Color.white;
 		public Rect screenRect
 		{
 			get
@@ -177,6 +157,5 @@ namespace UnityEngine
 	{
 		public string text = "";
 		public Vector2 pixelOffset;
-		public Color color = Color.white;
 	}
 }

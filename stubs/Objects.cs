@@ -53,8 +53,6 @@ namespace UnityEngine
 
 		/// Destroys at the end of the frame.
 		public static void Destroy(Object o) { if (!Missing(o)) Host.doomed.Add(o); }
-		public static void Destroy(Object o, float delay) { Destroy(o); }
-		public static void DontDestroyOnLoad(Object o) { }
 	}
 
 	public class GameObject : Object
@@ -64,7 +62,6 @@ namespace UnityEngine
 		internal bool inScene;
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -100,13 +97,11 @@ namespace UnityEngine
 		{
 			return Host.objects.FirstOrDefault(g => g.tag == tag && g.activeInHierarchy && !g.destroyed);
 		}
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 
 		internal Component Add(Type type)
 		{
 			foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (Type needed in new[] { r.m_Type0, r.m_Type1 })
-					if (needed != null && GetComponent(needed) == null) Add(needed);
+				if (GetComponent(r.m_Type0) == null) Add(r.m_Type0);
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.owner = this;
 			components.Add(c);
@@ -136,7 +131,6 @@ namespace UnityEngine
 		{
 			return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == className);
 		}
-		public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
 		public T[] GetComponentsInChildren<T>()
 		{
 			var list = new List<T>();
@@ -151,7 +145,6 @@ namespace UnityEngine
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
 
 		internal GameObject Clone(Transform parent, Dictionary<object, object> map)
 		{
@@ -204,7 +197,6 @@ namespace UnityEngine
 		public Rigidbody rigidbody { get { return owner.rigidbody; } }
 		public AudioSource audio { get { return owner.audio; } }
 		public Collider collider { get { return owner.collider; } }
-		public Camera camera { get { return owner.camera; } }
 
 		internal virtual Component CloneComponent()
 		{
@@ -222,15 +214,11 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		public void Invoke(string method, float time) { Host.Schedule(this, method, time, -1); }
 		public void InvokeRepeating(string method, float time, float repeatRate) { Host.Schedule(this, method, time, repeatRate); }
 		public void CancelInvoke() { Host.invokes.RemoveAll(i => i.owner == this); }
 		public void CancelInvoke(string method) { Host.invokes.RemoveAll(i => i.owner == this && i.method == method); }
-		public bool IsInvoking(string method) { return Host.invokes.Any(i => i.owner == this && i.method == method); }
 		public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-		public void StopAllCoroutines() { Host.coroutines.RemoveAll(c => c.owner == this); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class Transform : Component
@@ -256,7 +244,6 @@ namespace UnityEngine
 				rotation = r;
 			}
 		}
-		public void SetParent(Transform p) { parent = p; }
 		/// Sets the parent keeping the local position, as a scene or a prefab holds it.
 		public void Attach(Transform p)
 		{
@@ -264,9 +251,6 @@ namespace UnityEngine
 			parentTransform = p;
 			if (p != null) p.children.Add(this);
 		}
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
-		public Transform Find(string n) { return children.FirstOrDefault(c => c.name == n); }
 
 		public Vector3 position
 		{
@@ -279,14 +263,10 @@ namespace UnityEngine
 			set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value, Vector3.up); } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * p; }
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformPoint(Vector3 p) { return Quaternion.Inverse(rotation) * (p - position); }
 
 		public void Rotate(Vector3 euler) { localRotation = localRotation * Quaternion.Euler(euler); }
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
@@ -295,7 +275,6 @@ namespace UnityEngine
 			if (space == Space.Self) Rotate(euler);
 			else rotation = Quaternion.Euler(euler) * rotation;
 		}
-		public void Translate(Vector3 d) { position = position + rotation * d; }
 		public void LookAt(Vector3 target) { LookAt(target, Vector3.up); }
 		public void LookAt(Vector3 target, Vector3 worldUp) { rotation = Quaternion.LookRotation(target - position, worldUp); }
 		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
@@ -308,9 +287,8 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute
 	{
-		public Type m_Type0, m_Type1;
+		public Type m_Type0;
 		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-		public RequireComponent(Type a, Type b) { m_Type0 = a; m_Type1 = b; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
@@ -318,12 +296,4 @@ namespace UnityEngine
 
 	[AttributeUsage(AttributeTargets.Field)]
 	public class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class HideInInspector : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class Range : Attribute { public Range(float min, float max) { } }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class Tooltip : Attribute { public Tooltip(string tip) { } }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class Header : Attribute { public Header(string header) { } }
 }

@@ -18,7 +18,7 @@ namespace UnityEngine
 		const float Frame = 0.02f;
 		public static float timeScale { get { return scale; } set { scale = value; } }
 		public static float deltaTime { get { return Frame * scale; } }
-		public static float fixedDeltaTime { get { return Frame; } set { } }
+		public static float fixedDeltaTime { get { return Frame; } }
 		public static float time { get { return (float)timeExact; } }
 		public static float realtimeSinceStartup { get { return (float)realtime; } }
 	}
@@ -37,7 +37,6 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 		static string file;
-		public static string FilePath { get { return file; } }
 
 		internal static void Open(string path)
 		{
@@ -77,7 +76,6 @@ namespace UnityEngine
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteKey(string key) { if (values.Remove(key)) Save(); }
 		public static void DeleteAll() { values.Clear(); Save(); }
-		public static void Save(bool now) { Save(); }
 	}
 
 	public static class Screen
@@ -90,9 +88,7 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
-		public Vector2 deltaPosition;
 		public TouchPhase phase;
 	}
 
@@ -101,7 +97,6 @@ namespace UnityEngine
 	{
 		public static Touch[] touches = new Touch[0];
 		public static Vector3 acceleration;
-		public static int touchCount { get { return touches.Length; } }
 		public static Touch GetTouch(int index) { return touches[index]; }
 	}
 
@@ -143,15 +138,11 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Host.Report("log " + message); }
-		public static void LogWarning(object message) { Log(message); }
-		public static void LogError(object message) { Log(message); }
 	}
 
 	public struct RaycastHit
 	{
 		public Vector3 point;
-		public Vector3 normal;
-		public float distance;
 	}
 
 	/// Physics is the engine's and is not rebuilt: there is no ground to hit.

@@ -10,31 +10,17 @@ namespace UnityEngine.UI
 	public class Text : Graphic
 	{
 		public string text = "";
-		public int fontSize = 14;
 	}
 
-	public class Image : Graphic
-	{
-		public float fillAmount = 1;
-		public Sprite sprite;
-	}
+	public class Image : Graphic { }
 
-	public class Button : Behaviour
-	{
-		public bool interactable = true;
-	}
+	public class Button : Behaviour { }
 
 	public class Slider : Behaviour
 	{
-		public float minValue;
 		public float maxValue = 1;
 		public float value;
 	}
-}
-
-namespace UnityEngine
-{
-	public class Sprite : Object { }
 }
 
 namespace UnityEngine.SceneManagement { internal static class Named { } }

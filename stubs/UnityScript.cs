@@ -14,16 +14,12 @@ namespace UnityScript.Lang
 		public Array() { }
 		public Array(params object[] values) { items.AddRange(values); }
 		public int length { get { return items.Count; } }
-		public int Length { get { return items.Count; } }
 		public object this[int i]
 		{
 			get { return items[i]; }
 			set { while (items.Count <= i) items.Add(null); items[i] = value; }
 		}
 		public void Add(object value) { items.Add(value); }
-		public void Push(object value) { items.Add(value); }
-		public void Clear() { items.Clear(); }
-		public void RemoveAt(int i) { items.RemoveAt(i); }
 		/// Sorts in place, numbers by value and anything else by its text.
 		public void Sort() { items.Sort(Boo.Lang.Runtime.RuntimeServices.Compare); }
 		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
