@@ -10,7 +10,7 @@ using UnityEngine.UI;
 /// inspector would have wired it; the table names only what that can't give.
 public static partial class Scenes
 {
-	static readonly Dictionary<string, Action> table = new Dictionary<string, Action>();
+	static readonly Dictionary<string, Action> table = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase);
 
 	static Scenes()
 	{
@@ -22,13 +22,19 @@ public static partial class Scenes
 		AddResults();
 	}
 
-	/// Builds the scene of that name; a name the table doesn't hold gives an empty scene.
-	public static void Build(string name)
+	/// Builds the scene of that name, matched without regard to case as the engine does, and
+	/// returns the name it has; a name the table doesn't hold gives an empty scene.
+	public static string Build(string name)
 	{
 		Action build;
-		if (table.TryGetValue(name, out build)) build();
+		if (table.TryGetValue(name, out build))
+		{
+			build();
+			name = table.Keys.First(k => table.Comparer.Equals(k, name));
+		}
 		foreach (GameObject g in Host.Objects.ToArray())
 			foreach (Component c in Host.ComponentsOf(g)) if (c is MonoBehaviour) Wire(c);
+		return name;
 	}
 
 	/// The prefabs that src/ loads from Resources.
@@ -71,8 +77,9 @@ public static partial class Scenes
 	static GameObject Off(GameObject g) { g.SetActive(false); return g; }
 
 	/// Fills each reference field left unset with a fresh object named after the field, placed
-	/// under the script's root when the script sits in a prefab so that it is copied with it.
-	public static void Wire(Component script)
+	/// under the script's root when the script sits in a prefab so that it is copied with it. A
+	/// script added to a scene already built first takes the scene's object of that name.
+	public static void Wire(Component script, bool added = false)
 	{
 		Transform root = script.transform;
 		while (root.parent != null) root = root.parent;
@@ -86,7 +93,7 @@ public static partial class Scenes
 				object value;
 				if (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType))
 				{
-					GameObject g = Child(inPrefab ? root : null, f.Name);
+					GameObject g = added && Host.Objects.Any(o => o.name == f.Name) ? Session.Named(f.Name) : Child(inPrefab ? root : null, f.Name);
 					value = f.FieldType == typeof(GameObject) ? g : f.FieldType == typeof(Transform) ? g.transform
 						: (object)(g.GetComponent(f.FieldType) ?? g.AddComponent(f.FieldType));
 				}

@@ -8,6 +8,29 @@ public static partial class Scenes
 	{
 		table["m2"] = Choice;
 		table["loading"] = LoadingScreen;
+		// eligetramo (loaded from etapas): its carousel moves the six stage cards ss1..ss6.
+		table["eligetramo"] = () =>
+		{
+			var e = Obj("eligetramo", typeof(eligetramo)).GetComponent<eligetramo>();
+			GameObject[] cards = Cards("ss", 6);
+			for (int i = 0; i < 6; i++)
+			{
+				typeof(eligetramo).GetField("t" + (i + 1)).SetValue(e, cards[i]);
+				typeof(eligetramo).GetField("ss" + (i + 1)).SetValue(e, cards[i]);
+			}
+		};
+	}
+
+	/// Cards named prefix1..prefixN, 20 apart from x 0, as the carousels place them.
+	static GameObject[] Cards(string prefix, int count)
+	{
+		var cards = new GameObject[count];
+		for (int i = 0; i < count; i++)
+		{
+			cards[i] = Obj(prefix + (i + 1));
+			cards[i].transform.position = new Vector3(20 * i, 0, 0);
+		}
+		return cards;
 	}
 
 	/// m2: the car menu (eligeCar) with its twelve cars, the rally menu (eligerally) with its five
@@ -76,8 +99,12 @@ public static partial class Scenes
 		locks.botonnext2 = Child(menuSRally.transform, "botonnext2", typeof(Button)).GetComponent<Button>();
 		locks.botonnext3 = Child(menutramorally.transform, "botonnext3", typeof(Button)).GetComponent<Button>();
 
-		// The six stage cards that SELECTRAMO (added) finds by name, 20 apart from x 0.
-		for (int i = 1; i <= 6; i++) Obj("ss" + i).transform.position = new Vector3(20 * (i - 1), 0, 0);
+		// The older pickers' cards (added): SELCOCHE's c1..c12, SELERALLY's r1..r5, the six stage
+		// cards that SELECTRAMO finds by name; and SELERALLY's country menus, closed.
+		Cards("c", 12);
+		Cards("r", 5);
+		Cards("ss", 6);
+		foreach (string menu in new[] { "menuUsa", "menuJapon", "menuAustralia", "menuFinlandia", "menugB" }) Off(Obj(menu));
 	}
 
 	/// loading: the stage's name, the first-visit image, the loading graphic and the ad panel with

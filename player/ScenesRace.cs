@@ -44,8 +44,12 @@ public static partial class Scenes
 		Obj("coches", typeof(instanciarprefab)).GetComponent<instanciarprefab>().nmronotas = Notes;
 		Obj("salida", typeof(global::salida), typeof(AudioSource));
 		Obj("tiempo", typeof(tiempo));
-		Obj("cuentavelocidad", typeof(cuentavelocidad));
-		Obj("cuentarevoluciones", typeof(cuentarevoluciones));
+		// The dials: the speed and gear texts, the rev counter's needle and its face.
+		var speedometer = Obj("cuentavelocidad", typeof(cuentavelocidad)).GetComponent<cuentavelocidad>();
+		speedometer.txt = Label("txt");
+		speedometer.marchas = Label("marchas");
+		Image needle = Obj("cuentarevoluciones", typeof(cuentarevoluciones), typeof(Image)).GetComponent<Image>();
+		Image face = Obj("esfera", typeof(Image)).GetComponent<Image>();
 		for (int i = 1; i <= Notes; i++)
 		{
 			GameObject nota = Obj("nota" + i, typeof(notas222));
@@ -73,6 +77,10 @@ public static partial class Scenes
 		pausa.axudass = Label("axudass", menu.transform);
 		pausa.idiomab = Label("idiomab", menu.transform);
 		pausa.instancea = editor;
+		pausa.cuentar = speedometer.txt;
+		pausa.cuenta1 = speedometer.marchas;
+		pausa.cuenta2 = needle;
+		pausa.cuenta3 = face;
 		Finish(name);
 	}
 

@@ -51,7 +51,10 @@ public class Session
 				for (int i = 1; i < frames; i++) Host.Frame();
 				break;
 			case "click": Click(rest); break;
-			case "press": Host.PressedLabel = rest; break;
+			case "press":
+				if (rest.StartsWith("@")) Host.PressedPoint = ParseVector(rest.Substring(1));
+				else Host.PressedLabel = rest;
+				break;
 			case "type": Host.TypedText = rest; break;
 			case "touch":
 				GameObject control = Named(words[0]);
@@ -119,7 +122,7 @@ public class Session
 		Host.Compose(() =>
 		{
 			GameObject g = objectName != null ? Named(objectName) : new GameObject(type);
-			Scenes.Wire(g.AddComponent(t));
+			Scenes.Wire(g.AddComponent(t), true);
 		});
 	}
 

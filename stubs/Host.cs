@@ -23,8 +23,9 @@ namespace UnityEngine
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 
-		/// Builds the scene of that name (objects created inside are the scene's).
-		public static Action<string> SceneBuilder;
+		/// Builds the scene of that name, matched without regard to case, and returns the name the
+		/// scene has (objects created inside are the scene's).
+		public static Func<string, string> SceneBuilder;
 		/// Where the host shows what happens (scene loads, links, quit, Debug.Log, errors).
 		public static Action<string> Output;
 		/// All that was reported since the last Reset.
@@ -33,6 +34,8 @@ namespace UnityEngine
 		public static readonly List<Exception> Errors = new List<Exception>();
 		/// The label of the on-screen button that the host pressed for the next frame.
 		public static string PressedLabel;
+		/// The screen point (GUI coordinates) that the host pressed for the next frame, if any.
+		public static Vector2? PressedPoint;
 		/// The text typed into the on-screen field for the next frame.
 		public static string TypedText;
 		/// What the last OnGUI pass drew.
@@ -47,7 +50,7 @@ namespace UnityEngine
 		{
 			objects.Clear(); doomed.Clear(); invokes.Clear(); coroutines.Clear();
 			prefabs.Clear(); prefabMakers.Clear(); Log.Clear(); Errors.Clear(); Drawn.Clear();
-			pendingLevel = null; PressedLabel = null; TypedText = null; QuitRequested = false; frameCount = 0;
+			pendingLevel = null; PressedLabel = null; PressedPoint = null; TypedText = null; QuitRequested = false; frameCount = 0;
 			Time.Reset();
 			Input.touches = new Touch[0];
 			Input.acceleration = Vector3.zero;
@@ -130,10 +133,12 @@ namespace UnityEngine
 			foreach (GameObject g in objects) g.destroyed = true;
 			objects.Clear(); doomed.Clear(); invokes.Clear(); coroutines.Clear();
 			pendingLevel = null;
-			Application.loadedLevelName = name;
 			Drawn.Clear();
-			Report("scene " + name);
-			Compose(() => { if (SceneBuilder != null) SceneBuilder(name); });
+			Compose(() =>
+			{
+				Application.loadedLevelName = SceneBuilder != null ? SceneBuilder(name) : name;
+				Report("scene " + Application.loadedLevelName);
+			});
 		}
 
 		internal static void RequestLevel(string name) { pendingLevel = name; }
@@ -166,6 +171,7 @@ namespace UnityEngine
 			Drawn.Clear();
 			Broadcast("OnGUI");
 			PressedLabel = null;
+			PressedPoint = null;
 			TypedText = null;
 			Input.touches = new Touch[0];
 			foreach (Object o in doomed.ToArray()) Remove(o);

@@ -108,11 +108,13 @@ namespace UnityEngine
 			Host.Drawn.Add(what + " \"" + text + "\" at " + (int)r.x + "," + (int)r.y);
 		}
 
+		/// True for the button whose label, or whose rectangle, the host pressed.
 		public static bool Button(Rect r, string text)
 		{
 			Draw("Button", r, text);
-			if (Host.PressedLabel == null || Host.PressedLabel != text) return false;
+			if (Host.PressedPoint != null ? !r.Contains(Host.PressedPoint.Value) : Host.PressedLabel == null || Host.PressedLabel != text) return false;
 			Host.PressedLabel = null;
+			Host.PressedPoint = null;
 			return true;
 		}
 		public static bool Button(Rect r, Texture image) { return Button(r, image == null ? "" : image.name); }

@@ -158,12 +158,19 @@ public class ChoiceTests
 	{
 		using (var game = new Game("m2"))
 		{
-			game.Run("add SELCOCHE", "click SELCOCHE.MoverI", "click SELCOCHE.MoverI");
+			// Added, it takes m2's cards, cars and menus.
+			game.Run("add SELCOCHE");
+			Assert.False(Shown("botonD"));
+			Assert.True(Shown("botonI"));
+			game.Run("click SELCOCHE.MoverI", "click SELCOCHE.MoverI");
 			Assert.Equal("2", game.Get("SELCOCHE.selecCoche"));
-			Assert.Equal("(-40.00, 0.00, 0.00)", game.Get("c12.Transform.position"));
+			Assert.Equal("(180.00, 0.00, 0.00)", game.Get("c12.Transform.position"));
+			Assert.True(Shown("botonD"));
 			Assert.Equal("polo", game.Get("SELCOCHE.coche"));
 			game.Run("click SELCOCHE.Siguiente");
 			Assert.Equal("fordF", game.Get("SELCOCHE.coche"));
+			Assert.False(game.Active("menuScoche"));
+			Assert.True(game.Active("menuSRally"));
 		}
 	}
 
@@ -223,11 +230,32 @@ public class ChoiceTests
 	{
 		using (var game = new Game("m2"))
 		{
-			game.Run("add SELERALLY", "add SELECTRAMO", "click SELERALLY.Siguiente2", "click SELECTRAMO.Siguiente3");
+			game.Run("on menuSRally", "add SELERALLY", "add SELECTRAMO", "click SELERALLY.MoverI", "click SELERALLY.Siguiente2", "click SELECTRAMO.Siguiente3");
+			Assert.True(game.Active("menuJapon"));
+			Assert.False(game.Active("menuUsa"));
+			Assert.False(game.Active("menuSRally"));
 			Assert.Equal("True", game.Get("SELERALLY.seleccionTramo"));
 			Assert.Equal("ss1", game.Get("SELECTRAMO.tramo"));
 			game.Run("click SELECTRAMO.MoverI", "click SELECTRAMO.MoverI");
 			Assert.Equal("ss3", game.Get("SELECTRAMO.tramo"));
+		}
+	}
+
+	// eligetramo's own scene, from etapas: its carousel waits for the stage choice that SELERALLY
+	// leaves in an earlier scene.
+	[Fact]
+	public void TheStageSceneMovesItsCardsOnceTheRallyIsChosen()
+	{
+		using (var game = new Game("etapas"))
+		{
+			game.Run("press elige tramo", "set SELERALLY.seleccionTramo true");
+			Assert.Equal("eligetramo", game.Scene);
+			Assert.False(Shown("botonD"));
+			Assert.True(Shown("botonI"));
+			game.Run("click eligetramo.MoverI", "click eligetramo.MoverI", "click eligetramo.Siguiente3");
+			Assert.Equal("2", game.Get("eligetramo.selecTramo"));
+			Assert.Equal("ss3", game.Get("eligetramo.tramo"));
+			Assert.True(Shown("botonD"));
 		}
 	}
 

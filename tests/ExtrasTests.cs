@@ -118,6 +118,17 @@ public class ExtrasTests
 		}
 	}
 
+	// movimientocamara's two unlabelled buttons, pressed where they are drawn: up 10, down 10.
+	[Fact]
+	public void UnlabelledButtonsMoveTheCameraUpAndDown()
+	{
+		using (var game = new Game("T1"))
+		{
+			game.Run("add movimientocamara Camera", "press @0,120", "press @0,120", "press @0,240", "wait 0.02");
+			Assert.Equal(10, Numbers(game.Get("Camera.Transform.position"))[0]);
+		}
+	}
+
 	[Fact]
 	public void ObliqueNearPutsTheNearPlaneOnThePlane()
 	{

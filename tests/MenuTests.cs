@@ -140,7 +140,7 @@ public class MenuTests
 	[InlineData("menu1", "opciones", "opciones")]
 	[InlineData("menu1", "etapa", "etapas")]
 	[InlineData("menu1", "campeonato", "campeonato")]
-	[InlineData("menu1", "creditos", "creditos")]
+	[InlineData("menu1", "creditos", "CREDITOS")] // scene names match without regard to case
 	[InlineData("menu1", "atras", "perfil")]
 	[InlineData("etapas", "elige coche", "eligecoche")]
 	[InlineData("etapas", "elige tramo", "eligetramo")]

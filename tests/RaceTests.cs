@@ -324,9 +324,15 @@ public class RaceTests
 		{
 			game.Run("wait 4", "click PausaX.ActivarPausa", "wait 1");
 			Assert.True(game.Active("menupausa"));
+			// The dials are hidden under the menu.
+			Assert.DoesNotContain("\n  txt \"", game.Show());
+			Assert.DoesNotContain("\n  marchas \"", game.Show());
+			Assert.Equal("False False", game.Get("cuentarevoluciones.Image.enabled") + " " + game.Get("esfera.Image.enabled"));
 			Assert.Equal("00:00:00", game.Text("crono"));
 			game.Run("click PausaX.Continuar", "wait 1");
 			Assert.Equal("00:01:00", game.Text("crono"));
+			Assert.Contains("\n  txt \"", game.Show());
+			Assert.Equal("True", game.Get("cuentarevoluciones.Image.enabled"));
 
 			Assert.Equal("7", game.Get("Camera.SmoothFollow.distance"));
 			game.Run("click PausaX.CambiarCamaramas");
