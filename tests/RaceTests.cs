@@ -226,6 +226,7 @@ public class RaceTests
 			Assert.Equal("1", game.Get("instanciarprefab.contnotas"));
 			Assert.Equal("False", game.Get("instanciarprefab.texturai"));
 			Assert.Equal("True", game.Get("nota3.AudioSource.isPlaying"));
+			// The clip ends; the car turns and goes back through the note.
 			game.Run("set nota3.AudioSource.isPlaying false", "set DELTAFINAL.Transform.eulerAngles 0,270,0", "enter nota3 coche");
 			Assert.Equal("0", game.Get("instanciarprefab.contnotas"));
 			Assert.Equal("True", game.Get("instanciarprefab.texturai"));
