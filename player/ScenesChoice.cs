@@ -60,8 +60,9 @@ public static partial class Scenes
 		car.nopuedesconti = Label("nopuedesconti", car.panelmirar3.transform);
 		car.panecomprar = Obj("panecomprar");
 		car.comprartexto = Label("comprartexto", car.panecomprar.transform);
-		// The cars 20 apart from x 0: polo at the left end, audis1 at the right (eligeCar's ends).
-		string[] cars = { "polo", "citroen", "fordF", "mini", "subaru06", "evo6", "ford2", "sunbaru00", "evo9", "delta", "peugeot205", "audis1" };
+		// The cars 20 apart from x 0 in the order of eligeCar's indices, delta (0) at the left end
+		// and audis1 (11) at the right, so the car at x 0 is the one that index chooses.
+		string[] cars = { "delta", "citroen", "fordF", "mini", "subaru06", "evo6", "ford2", "sunbaru00", "evo9", "polo", "peugeot205", "audis1" };
 		for (int i = 0; i < cars.Length; i++)
 		{
 			GameObject g = Obj(cars[i]);

@@ -34,7 +34,7 @@ public class PlayerCar_Script : MonoBehaviour
 	public static int frenoautomatico;
 	public int motorInputTouch;
 	public float brakePower;
-	public float rison = 1000;
+	public float rison = 0;
 	public float[] GearRatio;
 	public static int CurrentGear;
 	public float MaxEngineRPM = 2000;
@@ -210,8 +210,10 @@ public class PlayerCar_Script : MonoBehaviour
 			if (t.phase == TouchPhase.Began && gasButton.HitTest(t.position)) {
 				motorInputTouch = +1;
 				turbo.enabled = false;
+				// Pressing the gas again frees the 300 brake left from lifting off it.
+				brakePower = 0;
 			}
-			else if (t.phase == TouchPhase.Ended && gasButton != null){
+			else if (t.phase == TouchPhase.Ended && gasButton.HitTest(t.position)){
 				motorInputTouch = 0;
 				turbo.enabled = true;
 				brakePower = 300;
@@ -224,13 +226,13 @@ public class PlayerCar_Script : MonoBehaviour
 				// car backwards.
 				if(EngineRPM <= 1) brakePower = 0;
 			}
-			else if (t.phase == TouchPhase.Ended && atrasButton != null){
+			else if (t.phase == TouchPhase.Ended && atrasButton.HitTest(t.position)){
 				motorInputTouch = 0;
 				brakePower =0;
 			}
 			
 			// Handbrake: rear grip drops to a quarter and rison becomes the rear brake torque.
-			// Ending any touch restores full rear grip and clears it.
+			// Ending the touch on it restores full rear grip and clears it.
 			if (t.phase == TouchPhase.Began && frenomano.HitTest(t.position)) {
 				WheelFrictionCurve curve;
 				rison = 1000;
@@ -251,7 +253,7 @@ public class PlayerCar_Script : MonoBehaviour
 				curve.stiffness   = r2;
 				BackRightWheel.forwardFriction = curve;
 			}
-			else if (t.phase == TouchPhase.Ended && frenomano != null){
+			else if (t.phase == TouchPhase.Ended && frenomano.HitTest(t.position)){
 				WheelFrictionCurve curve;
 				rison = 0;
         float rotacion = 0.009f - derrape;
@@ -290,18 +292,18 @@ public class PlayerCar_Script : MonoBehaviour
         BackLeftWheel.motorTorque = torque2 * (EngineTorque / GearRatio[CurrentGear]) * motorInputTouch;
         FrontLeftWheel.motorTorque = torque2 * (EngineTorque / GearRatio[CurrentGear]) * motorInputTouch;
         FrontRightWheel.motorTorque = torque2 * (EngineTorque / GearRatio[CurrentGear]) * motorInputTouch;
-		// Each write replaces the one before, so the front wheels end with frenoautomatico and the
-		// rear wheels with rison.
+		// The brakes add up: every wheel gets brakePower plus frenoautomatico, and the rear wheels
+		// also the handbrake's rison.
 		BackRightWheel.brakeTorque = brakePower;
         BackLeftWheel.brakeTorque = brakePower;
         FrontLeftWheel.brakeTorque = brakePower;
         FrontRightWheel.brakeTorque = brakePower;
-		BackRightWheel.brakeTorque = frenoautomatico;
-        BackLeftWheel.brakeTorque = frenoautomatico;
-        FrontLeftWheel.brakeTorque = frenoautomatico;
-        FrontRightWheel.brakeTorque = frenoautomatico;
-		BackRightWheel.brakeTorque = rison;
-		BackLeftWheel.brakeTorque = rison;
+		BackRightWheel.brakeTorque += frenoautomatico;
+        BackLeftWheel.brakeTorque += frenoautomatico;
+        FrontLeftWheel.brakeTorque += frenoautomatico;
+        FrontRightWheel.brakeTorque += frenoautomatico;
+		BackRightWheel.brakeTorque += rison;
+		BackLeftWheel.brakeTorque += rison;
 	}
 	
     /// <summary>

@@ -184,9 +184,9 @@ public class controldecoche : MonoBehaviour
 		bool calccion = true;
 		if(senalAtras==calccion)CalcularAngulo();
 
-		// Once yaw differs from the angle saved in CalcularAngulo by 130 degrees or more, the
-		// texture is hidden and the check stops.
-		if(cancelarSenal==calccion) if(gameObject.transform.rotation.eulerAngles.y>=anguloC+130 || gameObject.transform.rotation.eulerAngles.y<=anguloC-130){
+		// Once yaw differs from the angle saved in CalcularAngulo by 130 degrees or more, either way
+		// and across 0/360, the texture is hidden and the check stops.
+		if(cancelarSenal==calccion) if(Mathf.Abs(Mathf.DeltaAngle(anguloC, gameObject.transform.rotation.eulerAngles.y))>=130){
 			instanciarprefab.texturai=false;
 			cancelarSenal=false;
 		}

@@ -396,8 +396,8 @@ public class eligeCar : MonoBehaviour
             candados.cochecomprado = this.cochecomprado11;
         }
 
-        // The left button hides once audis1 reaches x <= 0, and the right button once polo reaches
-        // x >= 0. These mark the two ends of the carousel, so the layout has to put those cars at
+        // The left button hides once audis1 reaches x <= 0, and the right button once delta reaches
+        // x >= 0. These are the cars of the last and first index, so the layout has to put them at
         // the ends.
         if (!(this.audis1.transform.position.x > 0))
         {
@@ -409,7 +409,7 @@ public class eligeCar : MonoBehaviour
             botonI.SetActive(true);
         }
 
-        if (!(this.polo.transform.position.x < 0))
+        if (!(this.delta.transform.position.x < 0))
         {
             botonD.SetActive(false);
         }
@@ -728,6 +728,8 @@ public class eligeCar : MonoBehaviour
     public virtual IEnumerator Adioslike()
     {
         yield return new WaitForSeconds(2.5f);
+        // A second tap during the wait gives nothing: the first one has already paid.
+        if (siface == 1) yield break;
         megusta.enabled = false;
         megusta2.gameObject.SetActive(false);
         siface = 1;
@@ -750,6 +752,7 @@ public class eligeCar : MonoBehaviour
     public virtual IEnumerator Adioslike2()
     {
         yield return new WaitForSeconds(2.5f);
+        if (siface2 == 1) yield break;
         rate.SetActive(false);
         siface2 = 1;
         PlayerPrefs.SetInt("Siface2", siface2);

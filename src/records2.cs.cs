@@ -67,12 +67,14 @@ public class records2 : MonoBehaviour {
 			array.Sort();
 			tempoPrimeiro=(int)array[0];
 			var ndoCorredor = new Array();
-			// Equal times make several branches match at the same index, and the last match
-			// (pridabex, then evvorio) decides the name shown there.
+			// Each driver takes one row: with equal times dalmero comes first, then evvorio, then
+			// pridabex.
+			bool puestoDalmero=false, puestoEvvorio=false, puestoPridabex=false;
 			for(var x=0;x<array.length;x++)
 			{
-				if((int)array[x]==dalmero)
+				if((int)array[x]==dalmero && !puestoDalmero)
 				{
+					puestoDalmero=true;
 					ndoCorredor[x]=npepe;
 					tiempo=dalmero;
 					CalcularMSC();
@@ -83,8 +85,9 @@ public class records2 : MonoBehaviour {
 					tempodiffDalmero=tempodiff;
 					atiempodiff[x]=tempodiffDalmero;
 				}
-				if((int)array[x]==evvorio)
+				else if((int)array[x]==evvorio && !puestoEvvorio)
 				{
+					puestoEvvorio=true;
 					ndoCorredor[x]=ncarlos;
 					tiempo=evvorio;
 					CalcularMSC();
@@ -95,8 +98,9 @@ public class records2 : MonoBehaviour {
 					tempodiffEvvorio=tempodiff;
 					atiempodiff[x]=tempodiffEvvorio;
 				}
-				if((int)array[x]==pridabex)
+				else if((int)array[x]==pridabex && !puestoPridabex)
 				{
+					puestoPridabex=true;
 					ndoCorredor[x]=naitor;
 					tiempo=pridabex;
 					CalcularMSC();

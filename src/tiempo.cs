@@ -49,9 +49,9 @@ public class tiempo : MonoBehaviour
 			empezar = false;
 		}
 
-		// Carries at most 100 hundredths into seconds each frame.
+		// Carries 100 hundredths into seconds each frame; any past 100 stay for the next second.
 		if (centesimas >= 100) {
-			centesimas = 0;
+			centesimas -= 100;
 			segundos += 1;
 		}
 

@@ -99,6 +99,20 @@ public class ChoiceTests
 		}
 	}
 
+	// The car in the middle at index 0 is the one chosen, and the right arrow leads back to it.
+	[Fact]
+	public void TheCarInTheMiddleIsTheOneChosen()
+	{
+		using (var game = new Game("m2"))
+		{
+			game.Run("click eligeCar.MoverI", "wait 0.1");
+			Assert.True(Shown("cocheD"));
+			game.Run("click eligeCar.MoverD", "click eligeCar.Siguiente", "wait 0.1");
+			Assert.Equal("delta", game.Get("eligeCar.coche"));
+			Assert.Equal("(0.00, 0.00, 0.00)", game.Get("delta.Transform.position"));
+		}
+	}
+
 	// Siguiente on an open car, by the mode that m1 set.
 	[Theory]
 	[InlineData("ContiCampe", "loading")]

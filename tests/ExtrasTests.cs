@@ -186,9 +186,9 @@ public class ExtrasTests
 		float torque = PlayerCar_Script.EngineTorque;
 		using (var game = new Game(Empty))
 		{
-			game.Run("add lados", "enter lados coche");
+			game.Run("add lados", "enter lados coche", "enter lados oponente", "exit lados oponente");
 			Assert.Equal("100", game.Get("PlayerCar_Script.EngineTorque"));
-			game.Run("exit lados coche");
+			game.Run("exit lados coche", "enter lados oponente");
 			Assert.Equal("500", game.Get("PlayerCar_Script.EngineTorque"));
 
 			game.Run("add audio", "enter audio coche");

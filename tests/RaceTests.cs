@@ -187,8 +187,26 @@ public class RaceTests
 		using (var game = Race(layout: 1))
 		{
 			game.Run("off DELTAFINAL", "add PlayerCar_Script DELTAFINAL", "set DELTAFINAL.PlayerCar_Script.GearRatio 4.31,2.71,1.88", "on DELTAFINAL");
+			// No handbrake before it is touched; the control's own fields are placed apart.
+			game.Run("set frenomano.Transform.localScale 0.1,0.1,1", "set frenomano.Transform.position 0.5,0.5,0");
+			Assert.Equal(0, Wheel("BackLeftWheel").brakeTorque);
 			game.Run("tilt 0 0 -1", "touch Acelera Began");
 			Assert.Equal(550 / 4.31f, Wheel("FrontLeftWheel").motorTorque, 2);
+			// A finger lifted off the controls leaves the gas and the handbrake held.
+			game.Run("touch frenomano Began", "touch posicionSalida Ended");
+			Assert.Equal(550 / 4.31f, Wheel("FrontLeftWheel").motorTorque, 2);
+			Assert.Equal(1000, Wheel("BackLeftWheel").brakeTorque);
+			game.Run("touch frenomano Ended");
+			Assert.Equal(0, Wheel("BackLeftWheel").brakeTorque);
+			// Lifting off the gas brakes until it is pressed again.
+			game.Run("touch Acelera Ended");
+			Assert.Equal(300, Wheel("FrontLeftWheel").brakeTorque);
+			game.Run("touch Acelera Began");
+			Assert.Equal(0, Wheel("FrontLeftWheel").brakeTorque);
+			// The brake reaches the wheels while moving.
+			game.Run("set FrontLeftWheel.WheelCollider.rpm 600", "set FrontRightWheel.WheelCollider.rpm 600", "touch Atras Began");
+			Assert.Equal(200, Wheel("FrontLeftWheel").brakeTorque);
+			Assert.Equal(200, Wheel("BackLeftWheel").brakeTorque);
 			game.Run("set rueda1.WheelCollider.rpm 100", "set rueda2.WheelCollider.rpm 100", "set FrontLeftWheel.WheelCollider.rpm 600", "set FrontRightWheel.WheelCollider.rpm 600", "set BackLeftWheel.WheelCollider.rpm 600");
 			Assert.Equal("1", game.Get("PlayerCar_Script.CurrentGear"));
 			Assert.Equal(100 / 2 * 2.71f, F(game, "PlayerCar_Script.rotacion"), 2);
@@ -237,6 +255,11 @@ public class RaceTests
 			game.Run("enter nota3 coche");
 			Assert.Equal("1", game.Get("instanciarprefab.contnotas"));
 			Assert.Equal("True", game.Get("nota3.AudioSource.isPlaying"));
+			// Back at heading 5, a small turn across 0/360 keeps the warning; turned round, it clears.
+			game.Run("set nota3.AudioSource.isPlaying false", "set DELTAFINAL.Transform.eulerAngles 0,5,0", "enter nota3 coche", "set DELTAFINAL.Transform.eulerAngles 0,350,0");
+			Assert.Equal("True", game.Get("instanciarprefab.texturai"));
+			game.Run("set DELTAFINAL.Transform.eulerAngles 0,180,0");
+			Assert.Equal("False", game.Get("instanciarprefab.texturai"));
 		}
 	}
 
