@@ -114,12 +114,10 @@ public class Finaltramo : MonoBehaviour
     }
     public void Seguiracampeonato()
     {
-        bool activo;
-        activo = true;
         // The championship table is shown only when both tiempototatrally flags are true and the
         // mode is 1; every other case, including multiplayer values of choques.campeonato, falls
         // through to the record table.
-        if (tiempototatrally.camppunts == activo && choques.campeonato == 1 && tiempototatrally.pasararally == activo)
+        if (tiempototatrally.camppunts && choques.campeonato == 1 && tiempototatrally.pasararally)
         {
             tabla.SetActive(false);
             tablaRally.SetActive(false);

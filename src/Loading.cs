@@ -269,8 +269,7 @@ public class Loading : MonoBehaviour {
     {
 		
 	
-		bool verdad=true;
-		if (panel.activeSelf == false && noactivo == verdad && panel3.activeSelf == false) 
+		if (panel.activeSelf == false && noactivo && panel3.activeSelf == false) 
 		{
 			StartCoroutine(TiempoLoading());
 			// Cleared right after starting so later frames do not start TiempoLoading again.

@@ -83,7 +83,6 @@ public class MENUINICIO : MonoBehaviour
 	/// </summary>
 	virtual public IEnumerator Start ()
 				{
-				bool sis = true;
 				// Coming back to the menu always clears the race mode before any option is picked.
 				choques.campeonato = 0;
 				imagencargar.SetActive(true);
@@ -115,7 +114,7 @@ public class MENUINICIO : MonoBehaviour
 				menuetapa.SetActive(false);
 				// tiempodespera is set by the credits scene; the 10.5 second wait runs once and is
 				// then cleared so later visits skip it.
-				if (tiempodespera == sis)
+				if (tiempodespera)
 				{
 				yield return new WaitForSeconds(10.5f);
 				tiempodespera = false;

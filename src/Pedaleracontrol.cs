@@ -49,11 +49,10 @@ public class Pedaleracontrol : MonoBehaviour
 
     // Update is called once per frame
     public virtual void Update () {
-		bool sisi = true;
 		if(gameObject.activeSelf)
 			canvas1.SetActive(false);
 		//Funcion que desde otro script se reemplaza el boton
-		if(cambiarSi == sisi)
+		if(cambiarSi)
 			{
 			// Clearing the flag after the call makes each request advance the selection exactly
 			// once.
@@ -81,11 +80,10 @@ public class Pedaleracontrol : MonoBehaviour
 	//funcion que cabia el boton que vas a modificar el tamaño y la posicion
 	public virtual void CambiarBoton()
 	{
-		bool sisi = true;
 		// i cycles 1..3 for the pedal layout and 1..5 for the other; reaching the last value
 		// resets to 0 so the next press starts at 1.
 		i++;
-		if (controldecoche.girosped == sisi)   //Si controles es un pedal este es el primer control
+		if (controldecoche.girosped)   //Si controles es un pedal este es el primer control
 		{
 			if(i == 1){
 				boton = freno1;
@@ -172,8 +170,7 @@ public class Pedaleracontrol : MonoBehaviour
     //funcion que vuelve por defecto los botones
 	public virtual void Originales()
 	{
-		bool gh = true;
-		if (controldecoche.girosped == gh) 
+		if (controldecoche.girosped) 
 		{
 			// Reset writes scale 0 and fixed positions only for the layout currently selected; the
 			// other layout keeps its edits.
@@ -204,8 +201,7 @@ public class Pedaleracontrol : MonoBehaviour
 	//funcion que guarda la escala y la posicion de los botones
 	public virtual void Guardars()
 	{
-		bool gh = true;
-		if (controldecoche.girosped == gh) {
+		if (controldecoche.girosped) {
 			// The flag per layout marks that custom values exist; only the active layout's buttons
 			// are written.
 			PlayerPrefs.SetInt ("ControlesMOdificados1", 1);

@@ -313,8 +313,7 @@ public class PlayerCar_Script : MonoBehaviour
     /// and both checks may run in one call.
     /// </summary>
     public           virtual             void ShiftGears()  { 
-        bool tr = true;
-		if(marchas == tr && cambio == true)
+		if(marchas && cambio == true)
  		{
 			if(EngineRPM >= MaxEngineRPM){ 
 				var oldCurrentGear = CurrentGear; 

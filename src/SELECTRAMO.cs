@@ -47,13 +47,12 @@ public class SELECTRAMO : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void  Update (){
-		bool a = true;
 		// The t1..t6 fields are looked up by name every frame, so any objects assigned to them in
 		// the inspector are replaced; the stage objects must be named ss1 to ss6 and be active, or
 		// Find returns null and the position checks throw.
 		Buscar ();
 		//SELERALLY.selecRally = APUNTA CON CUAL DE LOS RALLIES ESTA EL JUGADOR
-		if (SELERALLY.seleccionTramo == a){
+		if (SELERALLY.seleccionTramo){
 			//TRAMOS USA
 			if (t6.transform.position.x == 0)
 				botonI.SetActive(false);
@@ -63,12 +62,12 @@ public class SELECTRAMO : MonoBehaviour {
 			else botonD.SetActive(true);
 			// tramo changes only after Siguiente3 has set boton3, and it keeps following
 			// selecTramo on later frames while boton3 stays true.
-			if (selecTramo == 0 && boton3 == a) tramo = t1;
-			if (selecTramo == 1 && boton3 == a) tramo = t2;
-			if (selecTramo == 2 && boton3 == a) tramo = t3;
-			if (selecTramo == 3 && boton3 == a) tramo = t4;
-			if (selecTramo == 4 && boton3 == a) tramo = t5;
-			if (selecTramo == 5 && boton3 == a) tramo = t6;
+			if (selecTramo == 0 && boton3) tramo = t1;
+			if (selecTramo == 1 && boton3) tramo = t2;
+			if (selecTramo == 2 && boton3) tramo = t3;
+			if (selecTramo == 3 && boton3) tramo = t4;
+			if (selecTramo == 4 && boton3) tramo = t5;
+			if (selecTramo == 5 && boton3) tramo = t6;
 		}
 	}
 		

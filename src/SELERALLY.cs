@@ -41,7 +41,6 @@ public class SELERALLY : MonoBehaviour {
 
 	// Update is called once per frame
 	public void  Update (){
-		bool a = true;
 		//SUPEREFICIALES
 		if (r5.transform.position.x == 0)
 			botonI.SetActive(false);
@@ -50,11 +49,11 @@ public class SELERALLY : MonoBehaviour {
 			botonD.SetActive(false);
 		else botonD.SetActive(true);
 		//SELECCION SUPER FEA
-		if (selecRally == 0 && boton2 == a) rally = usa;
-		if (selecRally == 1 && boton2 == a) rally = japon;
-		if (selecRally == 2 && boton2 == a) rally = australia;
-		if (selecRally == 3 && boton2 == a) rally = finlandia;
-		if (selecRally == 4 && boton2 == a) rally = gb;
+		if (selecRally == 0 && boton2) rally = usa;
+		if (selecRally == 1 && boton2) rally = japon;
+		if (selecRally == 2 && boton2) rally = australia;
+		if (selecRally == 3 && boton2) rally = finlandia;
+		if (selecRally == 4 && boton2) rally = gb;
 	}
 
 	//DERECHA-IZQUIERDA PARA EL MENU DEL SELECTRAMO

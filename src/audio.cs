@@ -35,8 +35,7 @@ public class audio : MonoBehaviour {
 	 public void OnGUI()
 	{
 	
-	bool a= true;
-	if(textura ==a) 
+	if(textura) 
     GUI.DrawTexture(new Rect((Screen.width / 2.2f), Screen.height / 2 - Screen.height/2, Screen.width / 10, Screen.height / 6), aTexture);
     
 	}

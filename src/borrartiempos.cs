@@ -15,10 +15,9 @@ public class borrartiempos : MonoBehaviour {
 	/// </summary>
 	void Awake()
 	{	
-		bool si = true;
 		// Both branches together always write every flag, which clears any value left by an
 		// earlier scene.
-		if (borrar==si)
+		if (borrar)
 		{
 			
 			ordenarposicionesfinal.borrarOp = true;

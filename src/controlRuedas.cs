@@ -54,7 +54,6 @@ public class controlRuedas : MonoBehaviour
 	
 	public           virtual             void FixedUpdate()
 	{
-		bool tr = true;
 		rotacion1 = r1.rpm;
 		rotacion2 = r2.rpm;
 		rotacion3 = r3.rpm;
@@ -111,7 +110,7 @@ public class controlRuedas : MonoBehaviour
 		// While salida2 is true the slip effects stay hidden, whatever humo says.
 		if(!salida2)
 		{
-			if(humo == tr)
+			if(humo)
 			{
 				skidmarks.SetActive(true);
 				skidmarks.SetActive(true);
@@ -130,7 +129,7 @@ public class controlRuedas : MonoBehaviour
 
 			}
 		}
-		else if(salida2 == tr)
+		else if(salida2)
 		{
 			slip1.SetActive(false);
 			slip2.SetActive(false);

@@ -181,12 +181,11 @@ public class controldecoche : MonoBehaviour
 	}
 
 	public virtual void  Update (){
-		bool calccion = true;
-		if(senalAtras==calccion)CalcularAngulo();
+		if(senalAtras)CalcularAngulo();
 
 		// Once yaw differs from the angle saved in CalcularAngulo by 130 degrees or more, either way
 		// and across 0/360, the texture is hidden and the check stops.
-		if(cancelarSenal==calccion) if(Mathf.Abs(Mathf.DeltaAngle(anguloC, gameObject.transform.rotation.eulerAngles.y))>=130){
+		if(cancelarSenal) if(Mathf.Abs(Mathf.DeltaAngle(anguloC, gameObject.transform.rotation.eulerAngles.y))>=130){
 			instanciarprefab.texturai=false;
 			cancelarSenal=false;
 		}
@@ -205,7 +204,7 @@ public class controldecoche : MonoBehaviour
 		// on.
 		if(brakePower>=10 || frenoautomatico >= 10){
 			lucesfr.enabled=true;
-			if(fin==calccion){
+			if(fin){
 				pedales.SetActive(false);
 				pedales2.SetActive(false);
 			}
@@ -226,7 +225,7 @@ public class controldecoche : MonoBehaviour
 
 		// Smoke shows while the limiter sound plays below speed 60, or when the pitch is at least
 		// 1 below speed 30.
-		if(corteS.enabled == calccion && speed<60 || sMotor.pitch >= 1 && speed<30)controlRuedas.humo=true;
+		if(corteS.enabled && speed<60 || sMotor.pitch >= 1 && speed<30)controlRuedas.humo=true;
 		else controlRuedas.humo=false;
 		
 		
@@ -253,7 +252,7 @@ public class controldecoche : MonoBehaviour
 				FijarAgarreLineal(rueda2, 1);
 			}
 					              
-		}else if(salida == calccion)	if(motorInput==1 || motorInput==-1){
+		}else if(salida)	if(motorInput==1 || motorInput==-1){
 				FijarAgarreLateral(rueda3, 0);
 				FijarAgarreLineal(rueda3, 0);
 				FijarAgarreLateral(rueda1, 0);
@@ -442,7 +441,7 @@ public class controldecoche : MonoBehaviour
 	
 		// This comes after the torque block so that a finished race always overrides it. It also
 		// restores the default grip values.
-		if(fin==calccion){
+		if(fin){
 			motorInput=0;
 			rueda1.motorTorque = 0 ; 
 			rueda2.motorTorque = 0 ;
@@ -480,13 +479,12 @@ public class controldecoche : MonoBehaviour
 	/// Gears change only after the start (salida false).
 	/// </summary>
 	public virtual void  ShiftGears (){
-		bool calccion = true;
 		if(salida == false){
 	    int AppropriateGear;
 	    // On an upshift, the lowest gear index whose ratio keeps rpm under MaxEngineRPM is chosen.
 	    // If no gear qualifies, the current gear stays.
 	    if ( EngineRPM >= MaxEngineRPM ) {
-	    	if(marchas== calccion){
+	    	if(marchas){
 				AppropriateGear = CurrentGear;
 				for ( int i = 0; i < GearRatio.Length; i ++ ) {
 					if (giroMedio * GearRatio[i] < MaxEngineRPM ) {
@@ -526,13 +524,12 @@ public class controldecoche : MonoBehaviour
 	}
 	
 	public virtual void  Controles (){
-		bool calccion=true;
 		// A stored value other than 0 or 1 leaves girosped as it was.
 		if(contmas==1)girosped=true;
 		if(contmas==0)girosped=false;
 		// Each mode uses its own set of button objects. Tilt mode never looks up the arrow
 		// textures.
-		if(girosped==calccion){
+		if(girosped){
 			pedales.SetActive(true);
 			pedales2.SetActive(false);
 			gas = GameObject.Find("Acelera").guiTexture;
@@ -568,10 +565,9 @@ public class controldecoche : MonoBehaviour
 	/// the scene layout is kept.
 	/// </summary>
 	public virtual void  CargarControles (){
-		bool cier = true;
 		controlesMOdificados1=PlayerPrefs.GetInt("ControlesMOdificados1");
 		controlesMOdificados2=PlayerPrefs.GetInt("ControlesMOdificados2");
-		if(girosped==cier && controlesMOdificados1==1){
+		if(girosped && controlesMOdificados1==1){
 			float t1 = PlayerPrefs.GetFloat("GAS1Scala");
 			gas.transform.localScale=ConX(gas.transform.localScale, t1);
 			float t2 = PlayerPrefs.GetFloat("GAS1Scalay");

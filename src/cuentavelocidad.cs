@@ -10,10 +10,9 @@ public class cuentavelocidad : MonoBehaviour {
     public 	int velo;
     void Update () 
     {
-    	bool sigo=true;
 		velo = (int)controldecoche.speed;
 		txt.text=string.Empty+velo;
-		if(controldecoche.adelante==sigo)
+		if(controldecoche.adelante)
 			marchas.text=string.Empty+controldecoche.marchaAdelate;
 		else 
 		if(controldecoche.adelante==false)

@@ -96,7 +96,6 @@ if(cocheEs==11){
 	}
 	void OnGUI(){
 
-	bool a = true;
 	if(!barraestado){
 	slider.gameObject.SetActive(false);
 	slider2.gameObject.SetActive(false);
@@ -109,7 +108,7 @@ if(cocheEs==11){
 	slider2.value = Mathf.MoveTowards(slider2.value, contnotas2, 1);
 	slider2.maxValue = nmronotas;
 	
-	if(texturai == a)
+	if(texturai)
     GUI.DrawTexture(new Rect((Screen.width / 2.2f), Screen.height / 2 - Screen.height/2, Screen.width / 12, Screen.height / 10), aTextureatras);
 	}
 	

@@ -31,10 +31,9 @@ public	AudioClip ingles;
 	
 	void Start () {
 	
-	bool a= true;
 	// Keeps the configured tick count so it can be restored after a braking run ends.
 	tfreno2 = tfreno;
-	if(espa == a){
+	if(espa){
 	audio.clip = espanol;
 	}else audio.clip = ingles;
 	
@@ -45,7 +44,6 @@ public	AudioClip ingles;
 
 		void OnTriggerEnter(Collider collider) {
 
-	bool a= true;
 	
 	if(collider.tag=="coche"){
 	// Every car entry runs the note counter, but braking only starts with ayudafrenada on.
@@ -53,7 +51,7 @@ public	AudioClip ingles;
 
 	MarchaAtras();
 	if(velocidad >= velominima){
-		if(ayudafrenada == a){
+		if(ayudafrenada){
 		controldecoche.frenoautomatico = valordefreno;
 		// Calls TiempoFreno every second until tfreno2 reaches zero.
 		InvokeRepeating ("TiempoFreno", 1, 1);
@@ -74,16 +72,15 @@ public	AudioClip ingles;
 	
 	public	void OnGUI()
 	{
-	bool a= true;
 	// Speed is sampled here each GUI call; TiempoFreno uses this cached value.
 	velocidad = (int)controldecoche.speed;
 
-	if(espa == a){
+	if(espa){
 	audio.clip = espanol;
 	}else if(!espa)audio.clip = ingles;
 	
 	
-	if(textura ==a && !notextura)
+	if(textura && !notextura)
     GUI.DrawTexture(new Rect((Screen.width / 2.2f), Screen.height / 2 - Screen.height/2, Screen.width / 10, Screen.height / 6), aTexture);
     
 	}

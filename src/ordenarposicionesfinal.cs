@@ -141,7 +141,6 @@ public class ordenarposicionesfinal : MonoBehaviour {
 	/// Loads the rival times for the current scene, then sets up the championship totals.
 	/// </summary>
 	public void  Start (){
-		bool borrar = true;
 		// Each scene name picks its own rival time table. Only the sixth stage of each rally (T6,
 		// JT6, AT6, FT6, GT6) sets camppunts true. A scene not listed leaves the Tetapas values as
 		// they already were.
@@ -276,7 +275,7 @@ public class ordenarposicionesfinal : MonoBehaviour {
 		tSordo = Tetapas.Sordo;
 		// borrarOp is static and defaults to false, so the saved totals are wiped only after other
 		// code sets it to true.
-		if (borrarOp == borrar) {
+		if (borrarOp) {
 			PlayerPrefs.DeleteKey("Player tScore");
 			PlayerPrefs.DeleteKey("Rolh tScore");
 			PlayerPrefs.DeleteKey("Mcrae tScore");

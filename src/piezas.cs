@@ -30,7 +30,6 @@ public class piezas : MonoBehaviour {
 	/// </summary>
 	void Start () 
 	{
-		bool primer=true;
 		if(choques.campeonato==1)
 		{
 			dD = PlayerPrefs.GetInt("DDs");
@@ -39,7 +38,7 @@ public class piezas : MonoBehaviour {
 			ale = PlayerPrefs.GetInt("Ales");
 		}
 		if(choques.campeonato==2)
-		if(primertramo==primer)
+		if(primertramo)
 		{
 			dD = 0;
 			dT = 0;

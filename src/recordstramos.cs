@@ -80,7 +80,6 @@ public class recordstramos : MonoBehaviour
         playerrecordN = "PLAYER";
     }
 	public virtual void Start() {
-        bool a = true;
 		felicidades.SetActive(false);
 		p1.SetActive (false);
 		record.SetActive (false);
@@ -89,7 +88,7 @@ public class recordstramos : MonoBehaviour
 		playerrecordT = 0;
 		// Each of the 30 stages owns three keys: a flag, a score and a name. All 90 are removed so
 		// no stage keeps a partial record.
-		if (borrarR == a) {
+		if (borrarR) {
 			PlayerPrefs.DeleteKey ("Player RScore");
 			PlayerPrefs.DeleteKey ("Player Rname");
 			PlayerPrefs.DeleteKey ("Si");

@@ -43,8 +43,7 @@ public	bool	multi = false;
 	}
 	
 	void  OnGUI (){
-bool a= true;
-if(multi == a){
+if(multi){
 	if(!cubosalida.activeInHierarchy){
 	Timer2();	
 	multi=false;

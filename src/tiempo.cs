@@ -41,10 +41,9 @@ public class tiempo : MonoBehaviour
 	}
 
 	public virtual void Update(){
-        bool a = true;
 		// Starts the repeating timer once. Clearing the flag stops a second InvokeRepeating, which
 		// would double the count rate.
-		if (empezar == a) {
+		if (empezar) {
 			Cuentaatras ();
 			empezar = false;
 		}
@@ -63,7 +62,7 @@ public class tiempo : MonoBehaviour
 
 		// Checked every frame after the finish, so CancelInvoke and hiding the clock repeat
 		// harmlessly.
-		if (controldecoche.fin == a) {
+		if (controldecoche.fin) {
 			CancelInvoke ("Timer");
 			crono.enabled = false;
 		}
