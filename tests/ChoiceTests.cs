@@ -99,13 +99,14 @@ public class ChoiceTests
 		}
 	}
 
-	// The car in the middle at index 0 is the one chosen, and the right arrow leads back to it.
+	// The car in the middle at index 0 is the one chosen, and the right arrow leads back to it. The
+	// stage mode comes from the menu, as an earlier test may have left another.
 	[Fact]
 	public void TheCarInTheMiddleIsTheOneChosen()
 	{
-		using (var game = new Game("m2"))
+		using (var game = new Game("m1"))
 		{
-			game.Run("click eligeCar.MoverI", "wait 0.1");
+			game.Run("click MENUINICIO.Etapa", "click eligeCar.MoverI", "wait 0.1");
 			Assert.True(Shown("cocheD"));
 			game.Run("click eligeCar.MoverD", "click eligeCar.Siguiente", "wait 0.1");
 			Assert.Equal("delta", game.Get("eligeCar.coche"));
