@@ -90,7 +90,7 @@ public class Finaltramo : MonoBehaviour
             {
                 // The returned object is not used here; the prefab handles the multiplayer view on
                 // its own.
-                GameObject multicamaras = (GameObject)Instantiate(Resources.Load("multicambas"));
+                Instantiate(Resources.Load("multicambas"));
             }
         }
         else if (collider.tag == "oponente")
@@ -135,12 +135,12 @@ public class Finaltramo : MonoBehaviour
     /// </summary>
     public void Seguirarecord()
     {
-        GameObject item = (GameObject)Instantiate(Resources.Load("Monedolas"));
+        Instantiate(Resources.Load("Monedolas"));
         tabla.SetActive(false);
         tablacampeonato.SetActive(false);
         tablaRally.SetActive(false);
         tablarecord.SetActive(true);
-        GameObject icono = (GameObject)Instantiate(Resources.Load("GPSERV"));
+        Instantiate(Resources.Load("GPSERV"));
     }
     /// <summary>
     /// This finishes the stage: it pays out the coins, saves championship progress and then picks

@@ -29,51 +29,51 @@ cocheEs=eligeCar.selecCoche;
 	
 	// Each value 0 to 11 maps to one Resources prefab; any other value spawns no car.
 	if(cocheEs==9){
-	GameObject cubot = Instantiate(Resources.Load("POLOFINAL"))as GameObject;
+	Instantiate(Resources.Load("POLOFINAL"));
 	}
 	
 
 	
 	if(cocheEs==1){
-	GameObject cubot = Instantiate(Resources.Load("DSFINAL"))as GameObject;
+	Instantiate(Resources.Load("DSFINAL"));
 	}
 	
 	if(cocheEs==2){
-	GameObject cubot = Instantiate(Resources.Load("FIESTAFINAL"))as GameObject;
+	Instantiate(Resources.Load("FIESTAFINAL"));
 	}
 
 	if(cocheEs==3){
-	GameObject cubot = Instantiate(Resources.Load("MINIFINAL"))as GameObject;
+	Instantiate(Resources.Load("MINIFINAL"));
 	}
 	if(cocheEs==4){
-	GameObject cubot = Instantiate(Resources.Load("SUB06FINAL"))as GameObject;
+	Instantiate(Resources.Load("SUB06FINAL"));
 	}
 	if(cocheEs==5){
-	GameObject cubot = Instantiate(Resources.Load("EVO6FINAL"))as GameObject;
+	Instantiate(Resources.Load("EVO6FINAL"));
 	}
 
 	if(cocheEs==6){
-	GameObject cubot = Instantiate(Resources.Load("FOCUSFINAL"))as GameObject;
+	Instantiate(Resources.Load("FOCUSFINAL"));
 	}
 	
 	if(cocheEs==7){
-	GameObject cubot = Instantiate(Resources.Load("SUBA00FINAL"))as GameObject;
+	Instantiate(Resources.Load("SUBA00FINAL"));
 	}
 	
 	if(cocheEs==8){
-	GameObject cubot = Instantiate(Resources.Load("EVO9FINAL"))as GameObject;
+	Instantiate(Resources.Load("EVO9FINAL"));
 	}
 
 	if(cocheEs==0){
-	GameObject cubot = Instantiate(Resources.Load("DELTAFINAL"))as GameObject;
+	Instantiate(Resources.Load("DELTAFINAL"));
 	}
 
 if(cocheEs==10){
-	GameObject cubot = Instantiate(Resources.Load("205FINAL"))as GameObject;
+	Instantiate(Resources.Load("205FINAL"));
 	}
 	
 if(cocheEs==11){
-	GameObject cubot = Instantiate(Resources.Load("AUDIFINAL"))as GameObject;
+	Instantiate(Resources.Load("AUDIFINAL"));
 	}
 	
 	}
