@@ -11,7 +11,7 @@ int traduc3;
 		// them.
 		yield return new WaitForSeconds(1);
 		traduc3 = PlayerPrefs.GetInt("Idioma");
-		mone = GetComponent(typeof(Text)) as Text;
+		mone = GetComponent<Text>();
 		
 		// Lists the three reward parts; a language value other than 0 or 1 leaves the text
 		// unchanged.

@@ -16,8 +16,8 @@ public class control : MonoBehaviour {
 		// Checkpoint target in hundredths, e.g. 1 min 5 s 30 = 30 + 500 + 6000 = 6530.
 		sumaC = centesimasC + (segundosC * 100) + (minutosC * 60 * 100);
 
-		cronodif.GetComponent<Text>().enabled = false;
-		cronodif2.GetComponent<Text>().enabled = false;
+		cronodif.enabled = false;
+		cronodif2.enabled = false;
 
 	}
 		
@@ -63,7 +63,7 @@ public class control : MonoBehaviour {
 			// Equal times take this branch and show "+".
 			if(sumaT >= sumaC){
 				//visibles los tiempos mas altos
-				cronodif2.GetComponent<Text>().enabled = true;
+				cronodif2.enabled = true;
 				//lo ponemos en formato de texto
 				cronodif2.text =  string.Format("+{0:00}:{1:00}:{2:00}", minutos2, segundos3, centesimas2);
 				
@@ -71,7 +71,7 @@ public class control : MonoBehaviour {
 			
 			else if (sumaT <= sumaC){
 				//visibles los tiempos mas bajos	
-				cronodif.GetComponent<Text>().enabled = true;
+				cronodif.enabled = true;
 				//lo ponemos en formato texto
 				cronodif.text =  string.Format("-{0:00}:{1:00}:{2:00}", minutos2, segundos3, centesimas2);
 				
@@ -84,8 +84,8 @@ public class control : MonoBehaviour {
 		if (cuenta2 <= 0) // si llega a 0,
 		{
 			CancelInvoke("Cuentaatras2"); // cancelamos la invocacion que teniamos.
-			cronodif.GetComponent<Text>().enabled = false;
-			cronodif2.GetComponent<Text>().enabled = false;
+			cronodif.enabled = false;
+			cronodif2.enabled = false;
 		
 		}
 

@@ -14,11 +14,9 @@ public class movimientocamara : MonoBehaviour {
 	void OnGUI(){
 
 
-		int laposicion = posicion;
 		Vector3 coordenadalada = transform.position;
-		float x = (float)laposicion;
-		coordenadalada.x=x;
-		transform.position = (Vector3)coordenadalada;
+		coordenadalada.x=posicion;
+		transform.position = coordenadalada;
 
 
 

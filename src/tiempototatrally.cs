@@ -381,9 +381,9 @@ public class tiempototatrally : MonoBehaviour {
 	/// seconds, seg2 3, cente 45, giving "02:03:45". Minutes are not wrapped at 60.
 	/// </summary>
 	public void CalcularMSC (){
-		minu = (int)tempoInI / 6000;
-		seg = (int)tempoInI / 100;
-		cente = (int)tempoInI % 100;
+		minu = tempoInI / 6000;
+		seg = tempoInI / 100;
+		cente = tempoInI % 100;
 		// At exactly 60 s both conditions hold, and the second one sets seg2 to 0.
 		if (seg <= 60)
 			seg2 = seg;
@@ -399,12 +399,12 @@ public class tiempototatrally : MonoBehaviour {
 	/// gets "+00:00:00".
 	/// </summary>
 	public void CalcularDiff(){
-		difCente = (int)tempoPrimeiro - (int)tempoInI;
+		difCente = tempoPrimeiro - tempoInI;
 		if (difCente <= -1)
 			difCente *= -1;
-		minudiff = (int)difCente / 6000;
-		segdiff = (int)difCente / 100;
-		centediff = (int)difCente  % 100;
+		minudiff = difCente / 6000;
+		segdiff = difCente / 100;
+		centediff = difCente  % 100;
 		if (segdiff <= 60)
 			seg2diff = segdiff;
 		if (segdiff >= 60)
