@@ -51,11 +51,10 @@ public class PlayerCar_Script : MonoBehaviour
     
 	public           virtual             void Start()
 	{
-        float power = -1.5f;
 		// centerOfMass is a struct property, so it is copied, changed and written back. y = -1.5
 		// puts it below the body origin to resist rolling.
 		Vector3 centerOfMass = rigidbody.centerOfMass;
-		centerOfMass.y = power;
+		centerOfMass.y = -1.5f;
 		rigidbody.centerOfMass = centerOfMass;
 		lucesfr.enabled = false;
 		cambio = true;
@@ -73,111 +72,87 @@ public class PlayerCar_Script : MonoBehaviour
 		if(angulo > 20 && CurrentGear == 1)
 		{
 			WheelFrictionCurve curve;
-        float rotacion = 0.009f - derrape;
 			curve = BackLeftWheel.sidewaysFriction;
-			curve.stiffness   = rotacion;
+			curve.stiffness   = 0.009f - derrape;
 			BackLeftWheel.sidewaysFriction = curve;
-			int r = 1;
 			curve = BackRightWheel.sidewaysFriction;
-			curve.stiffness   = r;
+			curve.stiffness   = 1;
 			BackRightWheel.sidewaysFriction = curve;
-        float rotacion2 = 0.09f - derrape;
 			curve = BackLeftWheel.forwardFriction;
-			curve.stiffness   = rotacion2;
+			curve.stiffness   = 0.09f - derrape;
 			BackLeftWheel.forwardFriction = curve;
-        float r2 = 0.01f;
 			curve = BackRightWheel.forwardFriction;
-			curve.stiffness   = r2;
+			curve.stiffness   = 0.01f;
 			BackRightWheel.forwardFriction = curve;
-        float rotacion3 = 0.009f - derrape;
 			curve = FrontLeftWheel.sidewaysFriction;
-			curve.stiffness   = rotacion3;
+			curve.stiffness   = 0.009f - derrape;
 			FrontLeftWheel.sidewaysFriction = curve;
-        float r3 = 0.001f;
 			curve = FrontRightWheel.sidewaysFriction;
-			curve.stiffness   = r3;
+			curve.stiffness   = 0.001f;
 			FrontRightWheel.sidewaysFriction = curve;
-        float rotacion4 = 0.09f - derrape;
 			curve = FrontLeftWheel.forwardFriction;
-			curve.stiffness   = rotacion4;
+			curve.stiffness   = 0.09f - derrape;
 			FrontLeftWheel.forwardFriction = curve;
-        float r4 = 0.01f;
 			curve = FrontRightWheel.forwardFriction;
-			curve.stiffness   = r4;
+			curve.stiffness   = 0.01f;
 			FrontRightWheel.forwardFriction = curve;
 			marchas = false;
 		}
 		else if(angulo < -20)
 		{
 			WheelFrictionCurve curve;
-        float r = 0.001f;
 			curve = BackLeftWheel.sidewaysFriction;
-			curve.stiffness   = r;
+			curve.stiffness   = 0.001f;
 			BackLeftWheel.sidewaysFriction = curve;
-        float rotacion = 0.009f - derrape;
 			curve = BackRightWheel.sidewaysFriction;
-			curve.stiffness   = rotacion;
+			curve.stiffness   = 0.009f - derrape;
 			BackRightWheel.sidewaysFriction = curve;
-        float r2 = 0.01f;
 			curve = BackLeftWheel.forwardFriction;
-			curve.stiffness   = r2;
+			curve.stiffness   = 0.01f;
 			BackLeftWheel.forwardFriction = curve;
-        float rotacion2 = 0.09f - derrape;
 			curve = BackRightWheel.forwardFriction;
-			curve.stiffness   = rotacion2;
+			curve.stiffness   = 0.09f - derrape;
 			BackRightWheel.forwardFriction = curve;
-        float r3 = 0.001f;
 			curve = FrontLeftWheel.sidewaysFriction;
-			curve.stiffness   = r3;
+			curve.stiffness   = 0.001f;
 			FrontLeftWheel.sidewaysFriction = curve;
-        float rotacion3 = 0.009f - derrape;
 			curve = FrontRightWheel.sidewaysFriction;
-			curve.stiffness   = rotacion3;
+			curve.stiffness   = 0.009f - derrape;
 			FrontRightWheel.sidewaysFriction = curve;
-        float r4 = 0.01f;
 			curve = FrontLeftWheel.forwardFriction;
-			curve.stiffness   = r4;
+			curve.stiffness   = 0.01f;
 			FrontLeftWheel.forwardFriction = curve;
-        float rotacion4 = 0.09f - derrape;
 			curve = FrontRightWheel.forwardFriction;
-			curve.stiffness   = rotacion4;
+			curve.stiffness   = 0.09f - derrape;
 			FrontRightWheel.forwardFriction = curve;
 			marchas = false;
 		}
 		else if(angulo <20 || angulo > -20)
 		{
 			WheelFrictionCurve curve;
-        float r = 0.009f - derrape;
 			curve = BackLeftWheel.sidewaysFriction;
-			curve.stiffness   = r;
+			curve.stiffness   = 0.009f - derrape;
 			BackLeftWheel.sidewaysFriction = curve;
-        float rotacion = 0.09f - derrape;
 			curve = BackLeftWheel.forwardFriction;
-			curve.stiffness   = rotacion;
+			curve.stiffness   = 0.09f - derrape;
 			BackLeftWheel.forwardFriction = curve;
-        float r2 = 0.009f - derrape;
 			curve = FrontLeftWheel.sidewaysFriction;
-			curve.stiffness   = r2;
+			curve.stiffness   = 0.009f - derrape;
 			FrontLeftWheel.sidewaysFriction = curve;
-        float rotacion2 = 0.09f - derrape;
 			curve = FrontLeftWheel.forwardFriction;
-			curve.stiffness   = rotacion2;
+			curve.stiffness   = 0.09f - derrape;
 			FrontLeftWheel.forwardFriction = curve;
-        float r3 = 0.009f - derrape;
 			curve = BackRightWheel.sidewaysFriction;
-			curve.stiffness   = r3;
+			curve.stiffness   = 0.009f - derrape;
 			BackRightWheel.sidewaysFriction = curve;
-        float rotacion3 = 0.09f - derrape;
 			curve = BackRightWheel.forwardFriction;
-			curve.stiffness   = rotacion3;
+			curve.stiffness   = 0.09f - derrape;
 			BackRightWheel.forwardFriction = curve;
-        float r4 = 0.009f - derrape;
 			curve = FrontRightWheel.sidewaysFriction;
-			curve.stiffness   = r4;
+			curve.stiffness   = 0.009f - derrape;
 			FrontRightWheel.sidewaysFriction = curve;
-        float rotacion4 = 0.09f - derrape;
 			curve = FrontRightWheel.forwardFriction;
-			curve.stiffness   = rotacion4;
+			curve.stiffness   = 0.09f - derrape;
 			FrontRightWheel.forwardFriction = curve;
 			marchas = true;
 		}
@@ -236,41 +211,33 @@ public class PlayerCar_Script : MonoBehaviour
 			if (t.phase == TouchPhase.Began && frenomano.HitTest(t.position)) {
 				WheelFrictionCurve curve;
 				rison = 1000;
-        float rotacion = (0.009f - derrape) / 4;
 				curve = BackLeftWheel.sidewaysFriction;
-				curve.stiffness   = rotacion;
+				curve.stiffness   = (0.009f - derrape) / 4;
 				BackLeftWheel.sidewaysFriction = curve;
-        float r = (0.009f - derrape) / 4;
 				curve = BackRightWheel.sidewaysFriction;
-				curve.stiffness   = r;
+				curve.stiffness   = (0.009f - derrape) / 4;
 				BackRightWheel.sidewaysFriction = curve;
-        float rotacion2 = (0.09f - derrape) / 4;
 				curve = BackLeftWheel.forwardFriction;
-				curve.stiffness   = rotacion2;
+				curve.stiffness   = (0.09f - derrape) / 4;
 				BackLeftWheel.forwardFriction = curve;
-        float r2 = (0.09f - derrape) / 4;
 				curve = BackRightWheel.forwardFriction;
-				curve.stiffness   = r2;
+				curve.stiffness   = (0.09f - derrape) / 4;
 				BackRightWheel.forwardFriction = curve;
 			}
 			else if (t.phase == TouchPhase.Ended && frenomano.HitTest(t.position)){
 				WheelFrictionCurve curve;
 				rison = 0;
-        float rotacion = 0.009f - derrape;
 				curve = BackLeftWheel.sidewaysFriction;
-				curve.stiffness   = rotacion;
+				curve.stiffness   = 0.009f - derrape;
 				BackLeftWheel.sidewaysFriction = curve;
-        float r = 0.009f - derrape;
 				curve = BackRightWheel.sidewaysFriction;
-				curve.stiffness   = r;
+				curve.stiffness   = 0.009f - derrape;
 				BackRightWheel.sidewaysFriction = curve;
-        float rotacion2 = 0.09f - derrape;
 				curve = BackLeftWheel.forwardFriction;
-				curve.stiffness   = rotacion2;
+				curve.stiffness   = 0.09f - derrape;
 				BackLeftWheel.forwardFriction = curve;
-        float r2 = 0.09f - derrape;
 				curve = BackRightWheel.forwardFriction;
-				curve.stiffness   = r2;
+				curve.stiffness   = 0.09f - derrape;
 				BackRightWheel.forwardFriction = curve;
 			}
 			++i;
@@ -316,15 +283,15 @@ public class PlayerCar_Script : MonoBehaviour
 		if(marchas && cambio == true)
  		{
 			if(EngineRPM >= MaxEngineRPM){ 
-				var oldCurrentGear = CurrentGear; 
+				var newCurrentGear = CurrentGear; 
             			for(int i=0;i < GearRatio.Length;i++) { 
 					if(BackLeftWheel.rpm * GearRatio[i] < MaxEngineRPM){ 
-						oldCurrentGear = i; 
+						newCurrentGear = i; 
 						break; 
 					}
 				} 
 				
-				CurrentGear = oldCurrentGear; 
+				CurrentGear = newCurrentGear; 
 			} 
 		}
 		
