@@ -568,85 +568,53 @@ public class controldecoche : MonoBehaviour
 		controlesMOdificados1=PlayerPrefs.GetInt("ControlesMOdificados1");
 		controlesMOdificados2=PlayerPrefs.GetInt("ControlesMOdificados2");
 		if(girosped && controlesMOdificados1==1){
-			float t1 = PlayerPrefs.GetFloat("GAS1Scala");
-			gas.transform.localScale=ConX(gas.transform.localScale, t1);
-			float t2 = PlayerPrefs.GetFloat("GAS1Scalay");
-			gas.transform.localScale=ConY(gas.transform.localScale, t2);
+			gas.transform.localScale=ConX(gas.transform.localScale, PlayerPrefs.GetFloat("GAS1Scala"));
+			gas.transform.localScale=ConY(gas.transform.localScale, PlayerPrefs.GetFloat("GAS1Scalay"));
 			
-			float t3 = PlayerPrefs.GetFloat("GAS1X");
-			gas.transform.position=ConX(gas.transform.position, t3);
-			float t4 = PlayerPrefs.GetFloat("GAS1Y");
-			gas.transform.position=ConY(gas.transform.position, t4);
+			gas.transform.position=ConX(gas.transform.position, PlayerPrefs.GetFloat("GAS1X"));
+			gas.transform.position=ConY(gas.transform.position, PlayerPrefs.GetFloat("GAS1Y"));
 			
-			float t5 = PlayerPrefs.GetFloat("FRENO1Scala");
-			freno.transform.localScale=ConX(freno.transform.localScale, t5);
-			float t6 = PlayerPrefs.GetFloat("FRENO1Scalay");
-			freno.transform.localScale=ConY(freno.transform.localScale, t6);
+			freno.transform.localScale=ConX(freno.transform.localScale, PlayerPrefs.GetFloat("FRENO1Scala"));
+			freno.transform.localScale=ConY(freno.transform.localScale, PlayerPrefs.GetFloat("FRENO1Scalay"));
 			
-			float t7 = PlayerPrefs.GetFloat("FRENO1X");
-			freno.transform.position=ConX(freno.transform.position, t7);
-			float t8 = PlayerPrefs.GetFloat("FRENO1Y");
-			freno.transform.position=ConY(freno.transform.position, t8);
+			freno.transform.position=ConX(freno.transform.position, PlayerPrefs.GetFloat("FRENO1X"));
+			freno.transform.position=ConY(freno.transform.position, PlayerPrefs.GetFloat("FRENO1Y"));
 			
-			float t9 = PlayerPrefs.GetFloat("FRENOMano1Scala");
-			frenoMano.transform.localScale=ConX(frenoMano.transform.localScale, t9);
-			float t10 = PlayerPrefs.GetFloat("FRENOMano1Scalay");
-			frenoMano.transform.localScale=ConY(frenoMano.transform.localScale, t10);
+			frenoMano.transform.localScale=ConX(frenoMano.transform.localScale, PlayerPrefs.GetFloat("FRENOMano1Scala"));
+			frenoMano.transform.localScale=ConY(frenoMano.transform.localScale, PlayerPrefs.GetFloat("FRENOMano1Scalay"));
 			
-			float t11 = PlayerPrefs.GetFloat("FRENOMANO1X");
-			frenoMano.transform.position=ConX(frenoMano.transform.position, t11);
-			float t12 = PlayerPrefs.GetFloat("FRENOMANO1Y");
-			frenoMano.transform.position=ConY(frenoMano.transform.position, t12);
+			frenoMano.transform.position=ConX(frenoMano.transform.position, PlayerPrefs.GetFloat("FRENOMANO1X"));
+			frenoMano.transform.position=ConY(frenoMano.transform.position, PlayerPrefs.GetFloat("FRENOMANO1Y"));
 		}else if(girosped==false && controlesMOdificados2==1){
-			float t21 = PlayerPrefs.GetFloat("GAS2Scala");
-			gas.transform.localScale=ConX(gas.transform.localScale, t21);
-			float t22 = PlayerPrefs.GetFloat("GAS2Scalay");
-			gas.transform.localScale=ConY(gas.transform.localScale, t22);
+			gas.transform.localScale=ConX(gas.transform.localScale, PlayerPrefs.GetFloat("GAS2Scala"));
+			gas.transform.localScale=ConY(gas.transform.localScale, PlayerPrefs.GetFloat("GAS2Scalay"));
 			
-			float t23 = PlayerPrefs.GetFloat("GAS2X");
-			gas.transform.position=ConX(gas.transform.position, t23);
-			float t24 = PlayerPrefs.GetFloat("GAS2Y");
-			gas.transform.position=ConY(gas.transform.position, t24);
+			gas.transform.position=ConX(gas.transform.position, PlayerPrefs.GetFloat("GAS2X"));
+			gas.transform.position=ConY(gas.transform.position, PlayerPrefs.GetFloat("GAS2Y"));
 			
-			float t25 = PlayerPrefs.GetFloat("FRENO2Scala");
-			freno.transform.localScale=ConX(freno.transform.localScale, t25);
-			float t26 = PlayerPrefs.GetFloat("FRENO2Scalay");
-			freno.transform.localScale=ConY(freno.transform.localScale, t26);
+			freno.transform.localScale=ConX(freno.transform.localScale, PlayerPrefs.GetFloat("FRENO2Scala"));
+			freno.transform.localScale=ConY(freno.transform.localScale, PlayerPrefs.GetFloat("FRENO2Scalay"));
 			
-			float t27 = PlayerPrefs.GetFloat("FRENO2X");
-			freno.transform.position=ConX(freno.transform.position, t27);
-			float t28 = PlayerPrefs.GetFloat("FRENO2Y");
-			freno.transform.position=ConY(freno.transform.position, t28);
+			freno.transform.position=ConX(freno.transform.position, PlayerPrefs.GetFloat("FRENO2X"));
+			freno.transform.position=ConY(freno.transform.position, PlayerPrefs.GetFloat("FRENO2Y"));
 			
-			float t29 = PlayerPrefs.GetFloat("FRENOMano2Scala");
-			frenoMano.transform.localScale=ConX(frenoMano.transform.localScale, t29);
-			float t210 = PlayerPrefs.GetFloat("FRENOMano2Scalay");
-			frenoMano.transform.localScale=ConY(frenoMano.transform.localScale, t210);
+			frenoMano.transform.localScale=ConX(frenoMano.transform.localScale, PlayerPrefs.GetFloat("FRENOMano2Scala"));
+			frenoMano.transform.localScale=ConY(frenoMano.transform.localScale, PlayerPrefs.GetFloat("FRENOMano2Scalay"));
 			
-			float t211 = PlayerPrefs.GetFloat("FRENOMANO2X");
-			frenoMano.transform.position=ConX(frenoMano.transform.position, t211);
-			float t212 = PlayerPrefs.GetFloat("FRENOMANO2Y");
-			frenoMano.transform.position=ConY(frenoMano.transform.position, t212);
+			frenoMano.transform.position=ConX(frenoMano.transform.position, PlayerPrefs.GetFloat("FRENOMANO2X"));
+			frenoMano.transform.position=ConY(frenoMano.transform.position, PlayerPrefs.GetFloat("FRENOMANO2Y"));
 
-			float t31 = PlayerPrefs.GetFloat("IZQScala");
-			flechaiz.transform.localScale=ConX(flechaiz.transform.localScale, t31);
-			float t32 = PlayerPrefs.GetFloat("IZQScalay");
-			flechaiz.transform.localScale=ConY(flechaiz.transform.localScale, t32);
+			flechaiz.transform.localScale=ConX(flechaiz.transform.localScale, PlayerPrefs.GetFloat("IZQScala"));
+			flechaiz.transform.localScale=ConY(flechaiz.transform.localScale, PlayerPrefs.GetFloat("IZQScalay"));
 
-			float t33 = PlayerPrefs.GetFloat("IZQX");
-			flechaiz.transform.position=ConX(flechaiz.transform.position, t33);
-			float t34 = PlayerPrefs.GetFloat("IZQY");
-			flechaiz.transform.position=ConY(flechaiz.transform.position, t34);
+			flechaiz.transform.position=ConX(flechaiz.transform.position, PlayerPrefs.GetFloat("IZQX"));
+			flechaiz.transform.position=ConY(flechaiz.transform.position, PlayerPrefs.GetFloat("IZQY"));
 
-			float t41 = PlayerPrefs.GetFloat("DEREScala");
-			flechadere.transform.localScale=ConX(flechadere.transform.localScale, t41);
-			float t42 = PlayerPrefs.GetFloat("DEREScalay");
-			flechadere.transform.localScale=ConY(flechadere.transform.localScale, t42);
+			flechadere.transform.localScale=ConX(flechadere.transform.localScale, PlayerPrefs.GetFloat("DEREScala"));
+			flechadere.transform.localScale=ConY(flechadere.transform.localScale, PlayerPrefs.GetFloat("DEREScalay"));
 
-			float t43 = PlayerPrefs.GetFloat("DEREX");
-			flechadere.transform.position=ConX(flechadere.transform.position, t43);
-			float t44 = PlayerPrefs.GetFloat("DEREY");
-			flechadere.transform.position=ConY(flechadere.transform.position, t44);			
+			flechadere.transform.position=ConX(flechadere.transform.position, PlayerPrefs.GetFloat("DEREX"));
+			flechadere.transform.position=ConY(flechadere.transform.position, PlayerPrefs.GetFloat("DEREY"));			
 		}
 	}	
 }
