@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-/// Choosing a car, a rally and a stage, and the loading screen (jobs 5 to 8).
+/// Choosing a car, a rally and a stage, and the loading screen.
 public static partial class Scenes
 {
 	static void AddChoice()

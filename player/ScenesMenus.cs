@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-/// The menus' scenes: options and early screens, locked mode, store trip (jobs 3, 4, 18, 19).
+/// The menus' scenes: options and early screens, locked mode, store trip.
 public static partial class Scenes
 {
 	static void AddMenus()

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-/// The stages T1..GT6 with the car, its controls and the race's scripts (jobs 9 to 12, 17, 20, 21).
+/// The stages T1..GT6 with the car, its controls and the race's scripts.
 public static partial class Scenes
 {
 	static void AddRace()

@@ -2,8 +2,7 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
-/// The stage's finish and the scenes after it: results, records, standings, repairs, podiums
-/// (jobs 13 to 16, 22).
+/// The stage's finish and the scenes after it: results, records, standings, repairs, podiums.
 public static partial class Scenes
 {
 	static void AddResults()

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Choosing a car, a rally and a stage in m2, and the loading screen (jobs 5 to 8).
+/// Choosing a car, a rally and a stage in m2, and the loading screen.
 public class ChoiceTests
 {
 	static bool Shown(string name) { return Session.Named(name).activeSelf; }

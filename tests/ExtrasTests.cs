@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-/// Jobs 20 and 21: the checkpoint, the timeout, the camera and scenery scripts, put with `add`.
+/// The checkpoint, the timeout, the camera and scenery scripts, put with `add`.
 public class ExtrasTests
 {
 	// A name the scene table doesn't hold: an empty scene, so only the objects added here are there.

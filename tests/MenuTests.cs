@@ -2,12 +2,12 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Options, the early screens, locked mode and the store trip (jobs 3, 4, 18, 19).
+/// Options, the early screens, locked mode and the store trip.
 public class MenuTests
 {
 	static int Loads(string scene) { return Host.Log.Count(l => l == "scene " + scene); }
 
-	// Job 3: the options save the language (labels follow), autobrake and controls.
+	// The options save the language (labels follow), autobrake and controls.
 	[Fact]
 	public void OptionsSaveLanguageAutobrakeAndControls()
 	{
@@ -96,7 +96,7 @@ public class MenuTests
 		}
 	}
 
-	// Job 4: two profiles, each with its button that goes to menu1.
+	// Two profiles, each with its button that goes to menu1.
 	[Fact]
 	public void ProfilesAreCreatedAndOpenTheMenu()
 	{
@@ -172,7 +172,7 @@ public class MenuTests
 		}
 	}
 
-	// Job 18: the locked mode panel buys the game with 15000 coins, else sends to the store.
+	// The locked mode panel buys the game with 15000 coins, else sends to the store.
 	[Theory]
 	[InlineData(20000, 0, "BUY", "green", "m1", 5000, 1)]
 	[InlineData(15000, 1, "COMPRAR", "green", "m1", 0, 1)]
@@ -206,7 +206,7 @@ public class MenuTests
 		}
 	}
 
-	// Job 19: to the store through AllSelection and back to the scene it was left from.
+	// To the store through AllSelection and back to the scene it was left from.
 	[Fact]
 	public void StoreTripGoesThroughAllSelectionAndBack()
 	{

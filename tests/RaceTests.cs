@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// The stage: start and clock, driving, pace notes, damage and the pause menu (jobs 9-12, 17).
+/// The stage: start and clock, driving, pace notes, damage and the pause menu.
 public class RaceTests
 {
 	/// A stage in that mode and control layout, with the first car chosen.

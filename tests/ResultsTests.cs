@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// The finish of a stage and the screens after it (jobs 13 to 16, 22).
+/// The finish of a stage and the screens after it.
 public class ResultsTests
 {
 	/// A new run of the player: the scripts' statics as they start (they outlive scene loads).
