@@ -139,13 +139,6 @@ public class eligeCar : MonoBehaviour
     public int vecesjugado = 0;
 
     #region Methods
-    public eligeCar()
-    {
-        
-
-    }
-
-
     public virtual void Start()
     {
         // Launch counter. The rate panel only starts showing from the fifth start of this screen,

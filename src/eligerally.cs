@@ -53,13 +53,6 @@ public class eligerally : MonoBehaviour
     public GameObject tramos2;
 
     #region Methods
-    public eligerally()
-    {
-        
-
-    }
-
-
     public virtual void Start()
     {
         selecRally = 0;

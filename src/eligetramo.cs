@@ -61,13 +61,6 @@ public class eligetramo : MonoBehaviour
     public GameObject menugB;
 
     #region Methods
-    public eligetramo()
-    {
-        
-
-    }
-
-
     public virtual void Start()
     {
         selecTramo = 0;
